@@ -7,6 +7,24 @@ namespace SerialCom
 {
     public partial class Converter_Form : Form
     {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -1289,5 +1307,100 @@ namespace SerialCom
             this.PerformLayout();
 
         }
+
+        private System.Windows.Forms.Button Btn_Connect;
+        private System.Windows.Forms.Button Btn_EditEDID;
+        private System.Windows.Forms.Button Btn_FWUpdate;
+        private System.Windows.Forms.Panel Panel_EditEDID;
+        private System.Windows.Forms.Label LB_CurrentEDID;
+        private System.Windows.Forms.Button Btn_Refresh;
+        private System.Windows.Forms.Button Btn_Apply;
+        private System.Windows.Forms.Button Btn_EDID5;
+        private System.Windows.Forms.Button Btn_EDID4;
+        private System.Windows.Forms.Button Btn_EDID3;
+        private System.Windows.Forms.Button Btn_EDID2;
+        private System.Windows.Forms.Button Btn_EDID1;
+        private System.Windows.Forms.Button Btn_ReadEDID;
+        private System.Windows.Forms.TextBox textBox_EDIDHEX;
+        private System.Windows.Forms.TextBox textBox_Description;
+        private System.Windows.Forms.Button Btn_WriteEDID;
+        private System.Windows.Forms.TextBox TB_LoadEDID;
+        private System.Windows.Forms.Button Btn_LoadEDID;
+        private System.Windows.Forms.Panel Panel_FWUpdate;
+        private System.Windows.Forms.TextBox TB_SWVersion;
+        private System.Windows.Forms.TextBox TB_FWVersion;
+        private System.Windows.Forms.Label LB_SWVerion;
+        private System.Windows.Forms.Label LB_FWVerion;
+        private System.Windows.Forms.Button Btn_Update;
+        private System.Windows.Forms.Button Btn_CreateEDID;
+        private System.Windows.Forms.Panel Panel_CreateEDID;
+        private System.Windows.Forms.Button Btn_Confirm;
+        private System.Windows.Forms.Button Btn_ClearAll;
+        private System.Windows.Forms.TextBox TB_Features;
+        private System.Windows.Forms.GroupBox GB_Speaker;
+        private System.Windows.Forms.Button Btn_Speaker_Add;
+        private System.Windows.Forms.CheckBox CB_Speaker_FLCFRC;
+        private System.Windows.Forms.CheckBox CB_Speaker_RLRR;
+        private System.Windows.Forms.CheckBox CB_Speaker_LFE;
+        private System.Windows.Forms.CheckBox CB_Speaker_RLCRRC;
+        private System.Windows.Forms.CheckBox CB_Speaker_RC;
+        private System.Windows.Forms.CheckBox CB_Speaker_FC;
+        private System.Windows.Forms.CheckBox CB_Speaker_FLFR;
+        private System.Windows.Forms.GroupBox GB_3DSupport;
+        private System.Windows.Forms.Button Btn_3D_Add_Format;
+        private System.Windows.Forms.Button Btn_3D_Add_Res;
+        private System.Windows.Forms.ComboBox CB_3D_Format;
+        private System.Windows.Forms.CheckBox CB_3D_30bit;
+        private System.Windows.Forms.ComboBox CB_3D_Res;
+        private System.Windows.Forms.Label LB_3D_Format;
+        private System.Windows.Forms.CheckBox CB_3D_36bit;
+        private System.Windows.Forms.Label LB_3D_Res;
+        private System.Windows.Forms.CheckBox CB_3D_48bit;
+        private System.Windows.Forms.CheckBox CB_3D_Dual;
+        private System.Windows.Forms.CheckBox CB_3D_Y444;
+        private System.Windows.Forms.CheckBox CB_3D_AI;
+        private System.Windows.Forms.CheckBox CB_3D_Activate;
+        private System.Windows.Forms.GroupBox GB_Aduio;
+        private System.Windows.Forms.TextBox TB_Audio_MBR;
+        private System.Windows.Forms.Label LB_Audio_MBR;
+        private System.Windows.Forms.CheckBox CB_Audio_192k;
+        private System.Windows.Forms.CheckBox CB_Audio_176k;
+        private System.Windows.Forms.CheckBox CB_Audio_96k;
+        private System.Windows.Forms.CheckBox CB_Audio_88k;
+        private System.Windows.Forms.CheckBox CB_Audio_48k;
+        private System.Windows.Forms.CheckBox CB_Audio_44k;
+        private System.Windows.Forms.CheckBox CB_Audio_32k;
+        private System.Windows.Forms.Button Btn_Audio_Add;
+        private System.Windows.Forms.CheckBox CB_Aduio_16;
+        private System.Windows.Forms.CheckBox CB_Aduio_20;
+        private System.Windows.Forms.CheckBox CB_Aduio_24;
+        private System.Windows.Forms.Label LB_Audio_CH;
+        private System.Windows.Forms.ComboBox CB_Audio_CH;
+        private System.Windows.Forms.ComboBox CB_Audio_Type;
+        private System.Windows.Forms.Label LB_Audio_Type;
+        private System.Windows.Forms.GroupBox GB_Monitor;
+        private System.Windows.Forms.Label LB_13Char;
+        private System.Windows.Forms.TextBox TB_Name;
+        private System.Windows.Forms.GroupBox GB_HDTV;
+        private System.Windows.Forms.RadioButton RB_HDTV_169;
+        private System.Windows.Forms.RadioButton RB_HDTV_43;
+        private System.Windows.Forms.Button Btn_HDTV_Add;
+        private System.Windows.Forms.ComboBox CB_HDTV_Freq;
+        private System.Windows.Forms.ComboBox CB_HDTV_Res;
+        private System.Windows.Forms.Label LB_HDTV_Freq;
+        private System.Windows.Forms.Label LB_HDTV_Res;
+        private System.Windows.Forms.GroupBox GB_VESA;
+        private System.Windows.Forms.Button Btn_VESA_Add;
+        private System.Windows.Forms.ComboBox CB_VESA_Freq;
+        private System.Windows.Forms.ComboBox CB_VESA_Res;
+        private System.Windows.Forms.Label LB_VESA_Freq;
+        private System.Windows.Forms.Label LB_VESA_Res;
+        private System.Windows.Forms.Label LB_Message;
+        private System.Windows.Forms.Timer timer_Message;
+        private System.Windows.Forms.OpenFileDialog openFileDialog_EDID;
+        private System.Windows.Forms.Panel Panel_Advance;
+        private System.Windows.Forms.Button Btn_LoadFile;
+        private System.Windows.Forms.Button Btn_Advance;
+        private System.Windows.Forms.Panel Panel_LoadFile;
     }
 }

@@ -7,6 +7,36 @@ namespace SerialCom
 {
     public partial class Converter_Form : Form
     {
+        // The picks recorded by the Create EDID panel; Clear All gives them their sizes.
+        private List<string> content;
+        private byte[] m_vesa;
+        private byte[] m_hdtv;
+        private byte[] m_audio;
+        private byte[,] m_audioCHL;
+        private byte[] m_hdmi3d;
+        private byte[] m_LPCM_Bit;
+        private byte[,] m_audio_MaxBitRate;
+        private byte m_hdmi3dType;
+        private byte m_sadb;
+        private byte VSDB_6;
+
+        // The EDID last created, loaded or read, and the checksums its two blocks should have.
+        private byte[] edid;
+        private int checksum;
+        private int checksumx;
+
+        // Bytes 35 and 36 of the base block, bit 7 first.
+        private string[,] Established_Timings = new string[2, 8]
+        {
+            { "720×400@70 Hz", "720×400@88 Hz", "640×480@60 Hz", "640×480@67 Hz", "640×480@72 Hz", "640×480@75 Hz", "800×600@56 Hz", "800×600@60 Hz" },
+            { "800×600@72 Hz", "800×600@75 Hz", "832×624@75 Hz", "1024×768@87 Hz(i)", "1024×768@60 Hz", "1024×768@70 Hz", "1024×768@75 Hz", "1280×1024@75 Hz" }
+        };
+
+        public Converter_Form()
+        {
+            InitializeComponent();
+        }
+
         #region IniConverter_Component        
         /// <summary>
         /// Keeps the frequency list and aspect buttons consistent with the chosen resolution. Each
@@ -156,6 +186,47 @@ namespace SerialCom
 
         }
 
+
+        /// <summary>
+        /// Starts with nothing recorded, every panel at Panel_Advance's place under the tab
+        /// buttons, and the Edit EDID panel shown.
+        /// </summary>
+        private void Converter_Form_Load(object sender, EventArgs e)
+        {
+            Btn_CreateEDID_Click(Btn_ClearAll, e);
+
+            Panel_EditEDID.Location = Panel_Advance.Location;
+            Panel_FWUpdate.Location = Panel_Advance.Location;
+            Panel_LoadFile.Location = Panel_Advance.Location;
+            Panel_CreateEDID.Location = Panel_Advance.Location;
+            Btn_Group_Click(Btn_EditEDID, e);
+        }
+
+        /// <summary>
+        /// Replaces the items and selects the first, so that readers of SelectedIndex see a pick.
+        /// </summary>
+        private void Add_ComboBox(ComboBox box, string[] items)
+        {
+            box.Items.Clear();
+            box.Items.AddRange(items);
+            box.SelectedIndex = 0;
+        }
+
+        private void CB_VESA_Res_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void CB_Audio_Type_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void TB_Name_KeyDown(object sender, KeyEventArgs e)
+        {
+        }
+
+        private void EDID_Create()
+        {
+        }
 
         #region Event handling
 
@@ -423,6 +494,112 @@ namespace SerialCom
 
             TB_Features.SelectionStart = TB_Features.Text.Length;
             TB_Features.ScrollToCaret();
+        }
+
+        /// <summary>
+        /// The tab buttons and the two buttons of Panel_Advance: each shows its panel alone.
+        /// </summary>
+        private void Btn_Group_Click(object sender, EventArgs e)
+        {
+            Panel_EditEDID.Visible = sender == Btn_EditEDID;
+            Panel_FWUpdate.Visible = sender == Btn_FWUpdate;
+            Panel_Advance.Visible = sender == Btn_Advance;
+            Panel_LoadFile.Visible = sender == Btn_LoadFile;
+            Panel_CreateEDID.Visible = sender == Btn_CreateEDID;
+        }
+
+        /// <summary>
+        /// Shows text in the message line for the timer's interval, 3 s.
+        /// </summary>
+        private void Msg(string text)
+        {
+            LB_Message.Text = text;
+            timer_Message.Stop();
+            timer_Message.Start();
+        }
+
+        private void timer_Message_Tick(object sender, EventArgs e)
+        {
+            LB_Message.Text = "";
+        }
+
+        private void Btn_LoadEDID_Click(object sender, EventArgs e)
+        {
+            openFileDialog_EDID.Filter = "EDID (*.bin)|*.bin|All files (*.*)|*.*";
+            if (openFileDialog_EDID.ShowDialog() == DialogResult.OK)
+            {
+                LoadEDIDFile(openFileDialog_EDID.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Shows a 256-byte EDID file; a file of another length changes nothing.
+        /// </summary>
+        private void LoadEDIDFile(string path)
+        {
+            byte[] hex = File.ReadAllBytes(path);
+            if (hex.Length != 256)
+            {
+                Msg("An EDID file has 256 bytes; this one has " + hex.Length + ".");
+                return;
+            }
+            TB_LoadEDID.Text = path;
+            ShowEDID(hex);
+        }
+
+        /// <summary>
+        /// Keeps hex as the EDID to write, lists it 16 bytes a line and explains it.
+        /// </summary>
+        private void ShowEDID(byte[] hex)
+        {
+            edid = hex;
+            checksum = Checksum(hex, 0);
+            checksumx = Checksum(hex, 128);
+
+            string text = "";
+            for (int i = 0; i < hex.Length; i++)
+            {
+                text += string.Format("{0:X2}", hex[i]) + (i % 16 == 15 ? "\r\n" : " ");
+            }
+            textBox_EDIDHEX.Text = text;
+            AnalyzeEDID(hex);
+        }
+
+        /// <summary>
+        /// The value of the block's last byte that makes its 128 bytes sum to 0 mod 256.
+        /// </summary>
+        private int Checksum(byte[] hex, int start)
+        {
+            int sum = 0;
+            for (int i = start; i < start + 127; i++)
+            {
+                sum += hex[i];
+            }
+            return (256 - sum % 256) % 256;
+        }
+
+        private void Btn_Connect_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void Btn_EditEDID_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void Btn_ReadEDID_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void Btn_WriteEDID_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void Btn_Update_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void Converter_Form_Closed(object sender, FormClosedEventArgs e)
+        {
         }
 
         #region No Problem
