@@ -191,9 +191,9 @@ namespace SerialCom
                   case (byte)13:
                     {
                       if ((byte)(hex[index] & 0x07) == 5 | (byte)(hex[index] & 0x07) == 7)
-                        textBox_Description.Text += "\r\nATRAC Digital " + (byte)(hex[index] & 0x07) + ".1 channels ";
+                        textBox_Description.Text += "\r\nDST " + (byte)(hex[index] & 0x07) + ".1 channels ";
                       else
-                        textBox_Description.Text += "\r\nATRAC Digital " + (byte)((byte)(hex[index] & 0x07) + 1) + " channels ";
+                        textBox_Description.Text += "\r\nDST " + (byte)((byte)(hex[index] & 0x07) + 1) + " channels ";
                       index += 2;
                     }
                     break;

@@ -32,6 +32,53 @@ namespace SerialCom
             { "800×600@72 Hz", "800×600@75 Hz", "832×624@75 Hz", "1024×768@87 Hz(i)", "1024×768@60 Hz", "1024×768@70 Hz", "1024×768@75 Hz", "1280×1024@75 Hz" }
         };
 
+        // The VESA resolutions in m_vesa's order; bit n of m_vesa[res] is frequency n of its list.
+        private static readonly string[] VESA_Res = { "720x400", "640x480", "800x600", "832x624", "1024x768", "1152x870", "1280x1024", "1280x800", "1440x900", "1600x1200", "1680x1050", "1920x1200" };
+        private static readonly string[][] VESA_Freq =
+        {
+            new[] { "70Hz", "88Hz" }, new[] { "60Hz", "67Hz", "72Hz", "75Hz" }, new[] { "56Hz", "60Hz", "72Hz", "75Hz" }, new[] { "75Hz" },
+            new[] { "60Hz", "70Hz", "75Hz", "87Hz(i)" }, new[] { "75Hz" }, new[] { "60Hz", "75Hz" },
+            new[] { "60Hz" }, new[] { "60Hz" }, new[] { "60Hz" }, new[] { "60Hz" }, new[] { "60Hz" }
+        };
+
+        // Each VESA pick as its established timing bit, counted from bit 7 of byte 35 (16 is bit 7
+        // of byte 37), or, from 0x100 up, as the two bytes of its standard timing.
+        private static readonly int[][] VESA_Timing =
+        {
+            new[] { 0, 1 }, new[] { 2, 3, 4, 5 }, new[] { 6, 7, 8, 9 }, new[] { 10 },
+            new[] { 12, 13, 14, 11 }, new[] { 16 }, new[] { 0x8180, 15 },
+            new[] { 0x8100 }, new[] { 0x9500 }, new[] { 0xA940 }, new[] { 0xB300 }, new[] { 0xD100 }
+        };
+
+        // The CEA-861 VIC of each bit of m_hdtv[res], bit 0 first; -n is HDMI VIC n.
+        private static readonly int[][] HDTV_VIC =
+        {
+            new[] { 2 },                            // 720x480p 4:3
+            new[] { 6, 7, 50, 51, 58, 59 },         // 720(1440)x480i 60, 120, 240Hz, 4:3 and 16:9
+            new[] { 60, 61, 62, 19, 4, 41, 47 },    // 1280x720p 24, 25, 30, 50, 60, 100, 120Hz
+            new[] { 20, 5, 40, 46 },                // 1920x1080i 50, 60, 100, 120Hz
+            new[] { 14, 15, 48, 49, 56, 57 },       // 1440x480p, then 720x480p at 120 and 240Hz
+            new[] { 6, 7 },                         // 1440x480i
+            new[] { 2, 3 },                         // 1920x480p: 720x480p
+            new[] { 35, 36 },                       // 2880x480p
+            new[] { 10, 11 },                       // 2880x480i
+            new[] { 60, 61, 62, 19, 4, 41, 47 },    // 1280x720p
+            new[] { 29, 30, 42, 43, 52, 53 },       // 1440x576p, then 720x576p at 100 and 200Hz
+            new[] { 21, 22, 44, 45, 54, 55 },       // 720(1440)x576i 50, 100, 200Hz
+            new[] { 17, 18 },                       // 1920x576p: 720x576p
+            new[] { 37, 38 },                       // 2880x576p
+            new[] { 25, 26 },                       // 2880x576i
+            new[] { 31, 31 },                       // 1920x1080p 50Hz, 16:9 only
+            new[] { 16, 16 },                       // 1920x1080p 60Hz, 16:9 only
+            new[] { 17, 18 },                       // 720x576p
+            new[] { 18 },                           // 720x576p 16:9
+            new[] { 97, -1, -2, -3, -4 },           // 3840x2160p 60, 30, 25, 24, 24Hz(SMPTE)
+            new[] { 102 }                           // 4096x2160p 60Hz
+        };
+
+        // The VIC of each CB_3D_Res entry, in m_hdmi3d's order.
+        private static readonly byte[] VIC_3D = { 32, 4, 19, 5, 20, 16, 31, 33, 34, 60 };
+
         public Converter_Form()
         {
             InitializeComponent();
@@ -194,6 +241,13 @@ namespace SerialCom
         private void Converter_Form_Load(object sender, EventArgs e)
         {
             Btn_CreateEDID_Click(Btn_ClearAll, e);
+            Add_ComboBox(CB_VESA_Res, VESA_Res);
+            Add_ComboBox(CB_HDTV_Res, new string[] { "720x480p", "720x480i", "1280x720p", "1920x1080i", "1440x480p", "1440x480i", "1920x480p", "2880x480p", "2880x480i", "1280x720p", "1440x576p", "1440x576i", "1920x576p", "2880x576p", "2880x576i", "1920x1080p", "1920x1080p", "720x576", "720x576", "3840x2160p", "4096x2160p" });
+            Add_ComboBox(CB_Audio_Type, new string[] { "LPCM", "Dolby Digital", "MPEG1(Layers 1 & 2)", "MP3", "MPEG2 Digital", "AAC Digital", "DTS Digital", "ATRAC Digital", "One Bit Audio", "Dolby Digital+", "DTS-HD Master", "Dolby TrueHD", "DST", "WMA Pro" });
+            Add_ComboBox(CB_Audio_CH, new string[] { "1", "2", "3", "4", "5", "5.1", "7", "7.1" });
+            Add_ComboBox(CB_3D_Res, new string[] { "1920x1080p@23.98/24Hz", "1280x720p@59.94/60Hz", "1280x720p@50Hz", "1920x1080i@59.94/60Hz", "1920x1080i@50Hz", "1920x1080p@59.94/60Hz", "1920x1080p@50Hz", "1920x1080p@25Hz", "1920x1080p@29.97/30Hz", "1280x720p@23.98/24Hz" });
+            Add_ComboBox(CB_3D_Format, new string[] { "Frame packing", "Field alternative", "Line alternative", "Side-by-Side(Full)", "L + depth", "L + depth + graphics + graphics-depth", "Top-and-Bottom", "Side-by-Side(Half)" });
+            CB_3D_Support_CheckedChanged(CB_3D_Activate, e);
 
             Panel_EditEDID.Location = Panel_Advance.Location;
             Panel_FWUpdate.Location = Panel_Advance.Location;
@@ -214,18 +268,209 @@ namespace SerialCom
 
         private void CB_VESA_Res_SelectedIndexChanged(object sender, EventArgs e)
         {
+            Add_ComboBox(CB_VESA_Freq, VESA_Freq[CB_VESA_Res.SelectedIndex]);
         }
 
+        /// <summary>
+        /// LPCM takes bit depths and types 1 to 7 a maximum bit rate, as in Btn_CreateEDID_Click.
+        /// </summary>
         private void CB_Audio_Type_SelectedIndexChanged(object sender, EventArgs e)
         {
+            int aud_idx = CB_Audio_Type.SelectedIndex;
+            LB_Audio_MBR.Visible = aud_idx >= 1 && aud_idx <= 7;
+            TB_Audio_MBR.Visible = aud_idx >= 1 && aud_idx <= 7;
+            CB_Aduio_24.Visible = aud_idx == 0;
+            CB_Aduio_20.Visible = aud_idx == 0;
+            CB_Aduio_16.Visible = aud_idx == 0;
         }
 
+        /// <summary>
+        /// Enter records the monitor name as one listed line; an empty box removes it.
+        /// </summary>
         private void TB_Name_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
+            for (int i = 0; i < content.Count; i++)
+            {
+                if (content[i].Contains("Monitor Name: "))
+                {
+                    content.RemoveAt(i);
+                    break;
+                }
+            }
+            if (TB_Name.Text != "")
+            {
+                content.Add("Monitor Name: " + TB_Name.Text);
+            }
+            UpdateFeature();
         }
 
+        /// <summary>
+        /// Lays out what is recorded as a 256-byte EDID in edid: a base block with the VESA picks
+        /// and the monitor name, and a CEA-861 extension with video, audio, speaker and HDMI blocks.
+        /// </summary>
         private void EDID_Create()
         {
+            edid = new byte[256];
+            byte[] identity =
+            {
+                0x00, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x00,         // header
+                0x15, 0xB5, 0x01, 0x00, 0x01, 0x00, 0x00, 0x00,         // "EMU", product 1, serial 1
+                0x01, 0x24, 0x01, 0x03,                                 // week 1 of 2026, EDID 1.3
+                0x80, 0x34, 0x1D, 0x78, 0x0C,                           // digital, 52 x 29 cm, gamma 2.2, RGB, sRGB
+                0xEE, 0x91, 0xA3, 0x54, 0x4C, 0x99, 0x26, 0x0F, 0x50, 0x54  // sRGB chromaticity
+            };
+            identity.CopyTo(edid, 0);
+
+            // VESA: established timing bits, else standard timings from byte 38 (unused: 01 01).
+            int std = 38;
+            for (int i = 38; i < 54; i++)
+            {
+                edid[i] = 0x01;
+            }
+            for (int res = 0; res < m_vesa.Length; res++)
+            {
+                for (int freq = 0; freq < VESA_Timing[res].Length; freq++)
+                {
+                    int timing = VESA_Timing[res][freq];
+                    if ((m_vesa[res] >> freq & 1) == 0)
+                    {
+                        continue;
+                    }
+                    if (timing < 0x100)
+                    {
+                        edid[35 + timing / 8] |= (byte)(0x80 >> timing % 8);
+                    }
+                    else
+                    {
+                        edid[std++] = (byte)(timing >> 8);
+                        edid[std++] = (byte)timing;
+                    }
+                }
+            }
+
+            string name = "";
+            foreach (string line in content)
+            {
+                if (line.StartsWith("Monitor Name: "))
+                {
+                    name = line.Substring(14);
+                }
+            }
+            // Range limits: 24..75 Hz, 15..135 kHz, 600 MHz.
+            Descriptor(54, 0xFD, new byte[] { 24, 75, 15, 135, 60, 0 });
+            Descriptor(72, 0xFF, System.Text.Encoding.ASCII.GetBytes("1"));
+            Descriptor(90, 0xFE, System.Text.Encoding.ASCII.GetBytes("EDID Emulator"));
+            Descriptor(108, 0xFC, System.Text.Encoding.ASCII.GetBytes(name));
+            edid[126] = 1;
+            edid[127] = (byte)Checksum(edid, 0);
+
+            // Video: the 3D resolutions lead, so that the 3D mask marks the first SVDs.
+            List<byte> svd = new List<byte>();
+            List<byte> hdmiVic = new List<byte>();
+            for (int i = 0; i < m_hdmi3d.Length; i++)
+            {
+                if (m_hdmi3d[i] != 0)
+                {
+                    svd.Add(VIC_3D[i]);
+                }
+            }
+            int mask3D = (1 << svd.Count) - 1;
+            for (int res = 0; res < m_hdtv.Length; res++)
+            {
+                for (int bit = 0; bit < HDTV_VIC[res].Length; bit++)
+                {
+                    int vic = HDTV_VIC[res][bit];
+                    if ((m_hdtv[res] >> bit & 1) == 0)
+                    {
+                        continue;
+                    }
+                    if (vic < 0)
+                    {
+                        hdmiVic.Add((byte)-vic);
+                    }
+                    else if (!svd.Contains((byte)vic))
+                    {
+                        svd.Add((byte)vic);
+                    }
+                }
+            }
+
+            // Audio: one SAD per type and channel count with rates, ten at the most.
+            List<byte> sad = new List<byte>();
+            for (int aud_idx = 0; aud_idx < 14; aud_idx++)
+            {
+                for (int ch_idx = 0; ch_idx < 8; ch_idx++)
+                {
+                    if (m_audioCHL[aud_idx, ch_idx] == 0 || sad.Count == 30)
+                    {
+                        continue;
+                    }
+                    sad.Add((byte)((aud_idx + 1) << 3 | ch_idx));
+                    sad.Add(m_audioCHL[aud_idx, ch_idx]);
+                    sad.Add(aud_idx == 0 ? m_LPCM_Bit[ch_idx] : aud_idx <= 7 ? m_audio_MaxBitRate[aud_idx, ch_idx] : (byte)0);
+                }
+            }
+
+            // HDMI: OUI 00-0C-03, address 1.0.0.0, VSDB_6, 340 MHz; then HDMI VICs and 3D.
+            List<byte> vsdb = new List<byte> { 0x03, 0x0C, 0x00, 0x10, 0x00, VSDB_6, 68, 0 };
+            bool support3D = mask3D != 0 || m_hdmi3dType != 0;
+            if (hdmiVic.Count > 0 || support3D)
+            {
+                vsdb[7] = 0x20;
+                vsdb.Add((byte)(support3D ? 0xC0 : 0));
+                vsdb.Add((byte)(hdmiVic.Count << 5 | (support3D ? 4 : 0)));
+                vsdb.AddRange(hdmiVic);
+                if (support3D)
+                {
+                    vsdb.AddRange(new byte[] { (byte)(m_hdmi3dType >> 7), (byte)(m_hdmi3dType & 0x7F), (byte)(mask3D >> 8), (byte)mask3D });
+                }
+            }
+
+            int index = 132;
+            index = DataBlock(index, 2, svd);
+            index = DataBlock(index, 1, sad);
+            if (m_sadb != 0)
+            {
+                index = DataBlock(index, 4, new List<byte> { m_sadb, 0, 0 });
+            }
+            index = DataBlock(index, 3, vsdb);
+            edid[128] = 0x02;
+            edid[129] = 0x03;
+            edid[130] = (byte)(index - 128);
+            edid[131] = (byte)(sad.Count > 0 ? 0x40 : 0);
+            edid[255] = (byte)Checksum(edid, 128);
+        }
+
+        /// <summary>
+        /// Writes an 18-byte display descriptor: tag, then data ended by 0x0A and padded with 0x20.
+        /// </summary>
+        private void Descriptor(int index, byte tag, byte[] data)
+        {
+            edid[index + 3] = tag;
+            for (int i = 0; i < 13; i++)
+            {
+                edid[index + 5 + i] = i < data.Length ? data[i] : i == data.Length ? (byte)0x0A : (byte)0x20;
+            }
+        }
+
+        /// <summary>
+        /// Writes a data block with at most 31 payload bytes at index and returns the index after
+        /// it; an empty payload writes nothing.
+        /// </summary>
+        private int DataBlock(int index, int tag, List<byte> payload)
+        {
+            int length = Math.Min(payload.Count, 31);
+            if (length == 0)
+            {
+                return index;
+            }
+            edid[index] = (byte)(tag << 5 | length);
+            payload.CopyTo(0, edid, index + 1, length);
+            return index + 1 + length;
         }
 
         #region Event handling
