@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
+using System.IO.Ports;
+using System.Configuration;
 
 namespace SerialCom
 {
@@ -78,6 +80,11 @@ namespace SerialCom
 
         // The VIC of each CB_3D_Res entry, in m_hdmi3d's order.
         private static readonly byte[] VIC_3D = { 32, 4, 19, 5, 20, 16, 31, 33, 34, 60 };
+
+        // The device's serial port, and the preset chosen with Btn_EDID1..5 (0: none yet).
+        private SerialPort port;
+        private int preset;
+        private static readonly string[] Presets = { "User", "3840x2160@60Hz", "1920x1080@60Hz", "1920x1200@60Hz", "1280x800@60Hz", "1024x768@60Hz" };
 
         public Converter_Form()
         {
@@ -823,28 +830,183 @@ namespace SerialCom
             return (256 - sum % 256) % 256;
         }
 
+        /// <summary>
+        /// Connects to the device on the PortName setting and asks its version; a click while
+        /// connected disconnects.
+        /// </summary>
         private void Btn_Connect_Click(object sender, EventArgs e)
         {
+            if (port != null && port.IsOpen)
+            {
+                port.Close();
+                Btn_Connect.Image = global::SerialCom.Properties.Resources.DISCONNECTED;
+                TB_FWVersion.Text = "";
+                Msg("Disconnected.");
+                return;
+            }
+
+            string portName = ConfigurationManager.AppSettings["PortName"];
+            port = new SerialPort(portName, 115200, Parity.None, 8, StopBits.One);
+            port.NewLine = "\n";
+            port.ReadTimeout = 2000;
+            string answer = "";
+            try
+            {
+                port.Open();
+                port.WriteLine("VER");
+                answer = port.ReadLine().Trim();
+            }
+            catch (Exception ex) when (ex is IOException || ex is TimeoutException || ex is UnauthorizedAccessException)
+            {
+            }
+            if (!answer.StartsWith("VER "))
+            {
+                port.Close();
+                Msg("Device not found on " + portName + ".");
+                return;
+            }
+
+            TB_FWVersion.Text = answer.Substring(4);
+            Btn_Connect.Image = global::SerialCom.Properties.Resources.CONNECTED;
+            Btn_EditEDID_Click(Btn_Refresh, e);
+            Msg("Connected to the device on " + portName + ".");
         }
 
+        /// <summary>
+        /// Sends one command line and returns the answer line, or null, with a message, when there
+        /// is no connection or no answer in time.
+        /// </summary>
+        private string Ask(string command)
+        {
+            if (port == null || !port.IsOpen)
+            {
+                Msg("Connect to the device first.");
+                return null;
+            }
+            try
+            {
+                port.WriteLine(command);
+                return port.ReadLine().Trim();
+            }
+            catch (TimeoutException)
+            {
+                Msg("The device did not answer.");
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Btn_EDID1..5 choose a preset, Apply sets it in the device, Refresh shows the device's.
+        /// </summary>
         private void Btn_EditEDID_Click(object sender, EventArgs e)
         {
+            string answer;
+            if (sender == Btn_Refresh)
+            {
+                answer = Ask("GET");
+                if (answer != null && answer.StartsWith("EDID "))
+                {
+                    LB_CurrentEDID.Text = "Existing EDID: " + Presets[Convert.ToInt32(answer.Substring(5))];
+                }
+            }
+            else if (sender == Btn_Apply)
+            {
+                if (preset == 0)
+                {
+                    Msg("Choose one of the five EDIDs first.");
+                    return;
+                }
+                answer = Ask("SET " + preset);
+                if (answer != null)
+                {
+                    Msg(answer == "OK" ? "Applied " + Presets[preset] + "." : "The device refused " + Presets[preset] + ".");
+                    Btn_EditEDID_Click(Btn_Refresh, e);
+                }
+            }
+            else
+            {
+                preset = Array.IndexOf(new object[] { null, Btn_EDID1, Btn_EDID2, Btn_EDID3, Btn_EDID4, Btn_EDID5 }, sender);
+                Msg("Chosen: " + Presets[preset] + ". Apply sets it.");
+            }
         }
 
         private void Btn_ReadEDID_Click(object sender, EventArgs e)
         {
+            string answer = Ask("READ");
+            if (answer == null)
+            {
+                return;
+            }
+            if (!answer.StartsWith("EDID "))
+            {
+                Msg("No display is attached.");
+                return;
+            }
+            string hex = answer.Substring(5);
+            byte[] bytes = new byte[hex.Length / 2];
+            for (int i = 0; i < bytes.Length; i++)
+            {
+                bytes[i] = Convert.ToByte(hex.Substring(i * 2, 2), 16);
+            }
+            ShowEDID(bytes);
+            Msg("EDID read from the display.");
         }
 
+        /// <summary>
+        /// Writes the EDID last loaded or read into the device.
+        /// </summary>
         private void Btn_WriteEDID_Click(object sender, EventArgs e)
         {
+            if (edid == null)
+            {
+                Msg("Load or read an EDID first.");
+                return;
+            }
+            string answer = Ask("WRITE " + BitConverter.ToString(edid).Replace("-", ""));
+            if (answer != null)
+            {
+                Msg(answer == "OK" ? "EDID written into the device." : "The device refused the EDID.");
+            }
         }
 
         private void Btn_Update_Click(object sender, EventArgs e)
         {
+            openFileDialog_EDID.Filter = "Firmware (*.bin)|*.bin|All files (*.*)|*.*";
+            if (openFileDialog_EDID.ShowDialog() == DialogResult.OK)
+            {
+                UpdateFirmware(openFileDialog_EDID.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Sends the whole firmware file, then shows the device's version.
+        /// </summary>
+        private void UpdateFirmware(string path)
+        {
+            string answer = Ask("FW " + BitConverter.ToString(File.ReadAllBytes(path)).Replace("-", ""));
+            if (answer == null)
+            {
+                return;
+            }
+            if (answer != "OK")
+            {
+                Msg("The device refused the firmware.");
+                return;
+            }
+            answer = Ask("VER");
+            if (answer != null && answer.StartsWith("VER "))
+            {
+                TB_FWVersion.Text = answer.Substring(4);
+                Msg("Firmware updated.");
+            }
         }
 
         private void Converter_Form_Closed(object sender, FormClosedEventArgs e)
         {
+            if (port != null && port.IsOpen)
+            {
+                port.Close();
+            }
         }
 
         #region No Problem
