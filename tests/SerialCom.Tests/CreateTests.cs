@@ -108,7 +108,7 @@ namespace SerialCom.Tests
                 Assert.Contains("12-bit-per-channel deep color", report);
                 Assert.Contains("Monitor Name: Bench 7", report);
                 Assert.DoesNotContain("false", report);
-                Assert.Equal(2, report.Split(new[] { "(true)" }, StringSplitOptions.None).Length - 1);
+                Assert.Equal(2, report.Occurrences("(true)"));
             }
         }
 
@@ -129,7 +129,7 @@ namespace SerialCom.Tests
                 Assert.DoesNotContain("640\u00d7480", report);
                 Assert.DoesNotContain("Speaker", report);
                 Assert.DoesNotContain("false", report);
-                Assert.Equal(2, report.Split(new[] { "(true)" }, StringSplitOptions.None).Length - 1);
+                Assert.Equal(2, report.Occurrences("(true)"));
             }
         }
 

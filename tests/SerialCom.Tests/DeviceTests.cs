@@ -145,9 +145,25 @@ namespace SerialCom.Tests
                 Assert.Equal(File.ReadAllBytes(Display), form.Get<byte[]>("edid"));
                 var report = form.Get<TextBox>("textBox_Description").Text;
                 Assert.Contains("Monitor Name: Display 1", report);
-                Assert.Equal(2, report.Split(new[] { "(true)" }, StringSplitOptions.None).Length - 1);
+                Assert.Equal(2, report.Occurrences("(true)"));
                 Assert.StartsWith("00 FF FF FF FF FF FF 00", form.Get<TextBox>("textBox_EDIDHEX").Text);
             }
+        }
+
+        /// <summary>Loads file as Load EDID file does, writes it and returns the message.</summary>
+        static string Write(Converter_Form form, string file)
+        {
+            form.Call("LoadEDIDFile", file);
+            form.Press("Btn_WriteEDID");
+            return Message(form);
+        }
+
+        /// <summary>The device's EDID as Refresh on the Edit EDID panel shows it.</summary>
+        static string Refreshed(Converter_Form form)
+        {
+            form.Press("Btn_EditEDID");
+            form.Press("Btn_Refresh");
+            return form.Get<Label>("LB_CurrentEDID").Text;
         }
 
         [Fact]
@@ -156,12 +172,8 @@ namespace SerialCom.Tests
             using (new Device())
             using (var form = ConnectedOnLoadPanel())
             {
-                form.Call("LoadEDIDFile", Display);
-                form.Press("Btn_WriteEDID");
-                Assert.Contains("written", Message(form));
-                form.Press("Btn_EditEDID");
-                form.Press("Btn_Refresh");
-                Assert.Equal("Existing EDID: User", form.Get<Label>("LB_CurrentEDID").Text);
+                Assert.Contains("written", Write(form, Display));
+                Assert.Equal("Existing EDID: User", Refreshed(form));
             }
         }
 
@@ -175,12 +187,8 @@ namespace SerialCom.Tests
             using (new Device())
             using (var form = ConnectedOnLoadPanel())
             {
-                form.Call("LoadEDIDFile", damaged);
-                form.Press("Btn_WriteEDID");
-                Assert.Contains("refused", Message(form));
-                form.Press("Btn_EditEDID");
-                form.Press("Btn_Refresh");
-                Assert.Equal("Existing EDID: 3840x2160@60Hz", form.Get<Label>("LB_CurrentEDID").Text);
+                Assert.Contains("refused", Write(form, damaged));
+                Assert.Equal("Existing EDID: 3840x2160@60Hz", Refreshed(form));
             }
         }
 

@@ -36,6 +36,11 @@ namespace SerialCom.Tests
             }
         }
 
+        public static int Occurrences(this string text, string part)
+        {
+            return text.Split(new[] { part }, StringSplitOptions.None).Length - 1;
+        }
+
         public static void Press(this Converter_Form form, string button)
         {
             form.Get<Button>(button).PerformClick();
