@@ -906,7 +906,8 @@ namespace SerialCom
                 answer = Ask("GET");
                 if (answer != null && answer.StartsWith("EDID "))
                 {
-                    LB_CurrentEDID.Text = "Existing EDID: " + Presets[Convert.ToInt32(answer.Substring(5))];
+                    // Without its "@60Hz", the name leaves Btn_Refresh, right of the label, free to click.
+                    LB_CurrentEDID.Text = "Existing EDID: " + Presets[Convert.ToInt32(answer.Substring(5))].Split('@')[0];
                 }
             }
             else if (sender == Btn_Apply)

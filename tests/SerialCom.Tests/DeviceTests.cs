@@ -80,7 +80,7 @@ namespace SerialCom.Tests
             {
                 Assert.Equal("2.4.1", form.Get<TextBox>("TB_FWVersion").Text);
                 Assert.Equal(Resource("CONNECTED"), Shown(form.Get<Button>("Btn_Connect").Image));
-                Assert.Equal("Existing EDID: 3840x2160@60Hz", form.Get<Label>("LB_CurrentEDID").Text);
+                Assert.Equal("Existing EDID: 3840x2160", Existing(form));
                 Assert.Contains("Connected", Message(form));
 
                 form.Press("Btn_Connect");
@@ -111,7 +111,7 @@ namespace SerialCom.Tests
                 form.Press("Btn_EDID3");
                 Assert.Contains("1920x1200@60Hz", Message(form));
                 form.Press("Btn_Apply");
-                Assert.Equal("Existing EDID: 1920x1200@60Hz", form.Get<Label>("LB_CurrentEDID").Text);
+                Assert.Equal("Existing EDID: 1920x1200", Existing(form));
             }
         }
 
@@ -123,7 +123,7 @@ namespace SerialCom.Tests
             {
                 form.Press("Btn_Apply");
                 Assert.Contains("Choose", Message(form));
-                Assert.Equal("Existing EDID: 3840x2160@60Hz", form.Get<Label>("LB_CurrentEDID").Text);
+                Assert.Equal("Existing EDID: 3840x2160", Existing(form));
             }
         }
 
@@ -163,7 +163,15 @@ namespace SerialCom.Tests
         {
             form.Press("Btn_EditEDID");
             form.Press("Btn_Refresh");
-            return form.Get<Label>("LB_CurrentEDID").Text;
+            return Existing(form);
+        }
+
+        /// <summary>The label's text, once it is seen to leave Btn_Refresh free for the mouse.</summary>
+        static string Existing(Converter_Form form)
+        {
+            var label = form.Get<Label>("LB_CurrentEDID");
+            Assert.True(label.Right <= form.Get<Button>("Btn_Refresh").Left, label.Text + " covers Btn_Refresh");
+            return label.Text;
         }
 
         [Fact]
@@ -188,7 +196,7 @@ namespace SerialCom.Tests
             using (var form = ConnectedOnLoadPanel())
             {
                 Assert.Contains("refused", Write(form, damaged));
-                Assert.Equal("Existing EDID: 3840x2160@60Hz", Refreshed(form));
+                Assert.Equal("Existing EDID: 3840x2160", Refreshed(form));
             }
         }
 
