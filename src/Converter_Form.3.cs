@@ -17,9 +17,9 @@ namespace SerialCom
       // 132 is 128 plus the four header bytes of the extension block, which is where the first
       // data block header sits.
       byte index = 132;
-      // Cases end the walk by setting index to 0xff, which fails this test. An index of 254 or
-      // above also ends it.
-      while (index < 254)
+      // Byte 130 gives the offset of the detailed timings that follow the data blocks, so the
+      // walk ends there. Cases also end it by setting index to 0xff, and 254 or above ends it.
+      while (index < Math.Min(254, 128 + hex[130]))
       {
         // A header byte holds the block tag in its top three bits and the payload length in its
         // low five bits.

@@ -127,6 +127,23 @@ namespace SerialCom.Tests
         }
 
         [Fact]
+        public void Load_EDID_file_reads_data_blocks_only_up_to_the_detailed_timings()
+        {
+            using (var form = Reach.Open())
+            {
+                var path = EdidFile(0x06);
+                var hex = File.ReadAllBytes(path);
+                // A video block with VIC 16, then at byte offset 6 a 720x480p detailed timing.
+                new byte[] { 0x02, 0x03, 0x06, 0x00, 0x41, 0x10, 0x8C, 0x0A, 0xD0, 0x8A, 0x20, 0xE0, 0x2D, 0x10 }.CopyTo(hex, 128);
+                File.WriteAllBytes(path, hex);
+                form.Call("LoadEDIDFile", path);
+                var report = form.Get<TextBox>("textBox_Description").Text;
+                Assert.Contains("1920x1080p@59.94(60)Hz 16:9", report);
+                Assert.DoesNotContain("Speaker", report);
+            }
+        }
+
+        [Fact]
         public void Load_EDID_file_reports_a_damaged_checksum()
         {
             using (var form = Reach.Open())
