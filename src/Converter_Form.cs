@@ -707,6 +707,13 @@ namespace SerialCom
                 m_hdmi3dType = 0;
                 m_sadb = 0;
                 VSDB_6 = 0;
+                // The boxes that own VSDB_6's bits are cleared with it.
+                CB_3D_AI.Checked = false;
+                CB_3D_Y444.Checked = false;
+                CB_3D_Dual.Checked = false;
+                CB_3D_48bit.Checked = false;
+                CB_3D_36bit.Checked = false;
+                CB_3D_30bit.Checked = false;
 
                 // Returns early because the text box is already emptied; UpdateFeature would give
                 // the same result.

@@ -121,6 +121,7 @@ namespace SerialCom.Tests
                 form.Press("Btn_VESA_Add");
                 Check(form, "CB_Speaker_FC");
                 form.Press("Btn_Speaker_Add");
+                Check(form, "CB_3D_Activate", "CB_3D_AI");
                 form.Press("Btn_ClearAll");
 
                 Assert.Equal("", form.Get<TextBox>("TB_Features").Text);
@@ -128,6 +129,7 @@ namespace SerialCom.Tests
                 var report = ConfirmAndLoad(form);
                 Assert.DoesNotContain("640\u00d7480", report);
                 Assert.DoesNotContain("Speaker", report);
+                Assert.Equal(form.Get<CheckBox>("CB_3D_AI").Checked, report.Contains("Supports_AI"));
                 Assert.DoesNotContain("false", report);
                 Assert.Equal(2, report.Occurrences("(true)"));
             }
