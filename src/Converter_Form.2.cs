@@ -236,22 +236,22 @@ namespace SerialCom
 					this.textBox_Description.Text,
 					"\r\n\tMin Horizontal Rate: ",
 					hex[(int)(index + 7)],
-					" Hz"
+					" kHz"
 				});
 				this.textBox_Description.Text = string.Concat(new object[]
 				{
 					this.textBox_Description.Text,
 					"\r\n\tMax Horizontal Rate: ",
 					hex[(int)(index + 8)],
-					" Hz"
+					" kHz"
 				});
-				// The raw byte is multiplied by 10.
+				// The raw byte counts 10 MHz steps, so it is multiplied by 10.
 				this.textBox_Description.Text = string.Concat(new object[]
 				{
 					this.textBox_Description.Text,
 					"\r\n\tMax Supported pixel clock rate: ",
 					(int)(hex[(int)(index + 9)] * 10),
-					" Hz"
+					" MHz"
 				});
 				return;
 			}
@@ -366,7 +366,7 @@ namespace SerialCom
 			{
 				this.textBox_Description.Text,
 				"\r\n\tVertical Sync Pulse: ",
-				(((int)hex[(int)(index + 11)] & 3) << 8) + (int)hex[(int)(index + 10)] & 15,
+				(((int)hex[(int)(index + 11)] & 3) << 4) + ((int)hex[(int)(index + 10)] & 15),
 				" pixels"
 			});
 			// 12-bit millimetre sizes; byte index+14 supplies the upper nibble for each.
@@ -399,7 +399,7 @@ namespace SerialCom
 				" lines"
 			});
 			this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\tInterlaced: " + (((hex[(int)(index + 17)] & 128) == 128) ? "Yes" : "No");
-			this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\tStereo: " + (((hex[(int)(index + 17)] & 96) == 96) ? "Yes" : "No");
+			this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\tStereo: " + (((hex[(int)(index + 17)] & 96) != 0) ? "Yes" : "No");
 			this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\tSeparate Sync: " + (((hex[(int)(index + 17)] & 24) == 24) ? "Yes" : "No");
 			this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\tVertical Sync Positive: " + (((hex[(int)(index + 17)] & 4) == 4) ? "Yes" : "No");
 			this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\tHorizontal Sync Positive: " + (((hex[(int)(index + 17)] & 2) == 2) ? "Yes" : "No");

@@ -45,7 +45,7 @@ namespace SerialCom
                 byte audio = (byte)((byte)(hex[index] & 0x78) >> 3);
                 switch (audio)
                 {
-                  case (byte)0: index += 3; break;
+                  case (byte)0: index += 2; break;
                   case (byte)1:
                     {
                       // The low three bits store the channel count minus one. Fields 5 and 7 (6
@@ -258,8 +258,8 @@ namespace SerialCom
                   case (byte)9: textBox_Description.Text += "720(1440)x240p@59.94(60)Hz 16:9\r\n"; break;
                   case (byte)10: textBox_Description.Text += "2880x480i@59.94(60)Hz  4:3\r\n"; break;
                   case (byte)11: textBox_Description.Text += "2880x480i@59.94(60)Hz 16:9\r\n"; break;
-                  case (byte)12: textBox_Description.Text += "2880x480p@59.94(60)Hz  4:3\r\n"; break;
-                  case (byte)13: textBox_Description.Text += "2880x480p@59.94(60)Hz 16:9\r\n"; break;
+                  case (byte)12: textBox_Description.Text += "2880x240p@59.94(60)Hz  4:3\r\n"; break;
+                  case (byte)13: textBox_Description.Text += "2880x240p@59.94(60)Hz 16:9\r\n"; break;
                   case (byte)14: textBox_Description.Text += "1440x480p@59.94(60)Hz  4:3\r\n"; break;
                   case (byte)15: textBox_Description.Text += "1440x480p@59.94(60)Hz 16:9\r\n"; break;
                   case (byte)16: textBox_Description.Text += "1920x1080p@59.94(60)Hz 16:9\r\n"; break;
@@ -311,8 +311,8 @@ namespace SerialCom
                   case (byte)62: textBox_Description.Text += "1280x720p@29.97(30)Hz\r\n"; break;
                   case (byte)63: textBox_Description.Text += "1920x1080p@119.88(120)Hz\r\n"; break;
                   case (byte)64: textBox_Description.Text += "1920x1080p@100Hz\r\n"; break;
-                  case (byte)65: textBox_Description.Text += "1280x720p@25Hz\r\n"; break;
-                  case (byte)66: textBox_Description.Text += "1280x720p@23.98/24Hz\r\n"; break;
+                  case (byte)65: textBox_Description.Text += "1280x720p@23.98/24Hz\r\n"; break;
+                  case (byte)66: textBox_Description.Text += "1280x720p@25Hz\r\n"; break;
                   case (byte)67: textBox_Description.Text += "1280x720p@29.97/30Hz\r\n"; break;
                   case (byte)68: textBox_Description.Text += "1280x720p@50Hz\r\n"; break;
                   case (byte)69: textBox_Description.Text += "1280x720p@59.94/60Hz\r\n"; break;
@@ -395,22 +395,30 @@ namespace SerialCom
                 // Payload bytes 3 and 4 give four nibbles, printed back to back without
                 // separators. For example, 0x10 0x00 prints "1000".
                 textBox_Description.Text += "CEC Physical Address: " + ((hex[index + 3] & 0xf0) >> 4) + (hex[index + 3] & 0x0f) + (((hex[index + 4] & 0xf0) >> 4)) + (hex[index + 4] & 0x0f) + "\r\n";
-                if ((hex[index + 5] & 0x01) == 0x01)
-                  textBox_Description.Text += "DVI Dual Link Operation\r\n";
-                if ((hex[index + 5] & 0x08) == 0x08)
-                  textBox_Description.Text += "4:4:4 in deep color modes\r\n";
-                if ((hex[index + 5] & 0x10) == 0x10)
-                  textBox_Description.Text += "10-bit-per-channel deep color\r\n";
-                if ((hex[index + 5] & 0x20) == 0x20)
-                  textBox_Description.Text += "12-bit-per-channel deep color\r\n";
-                if ((hex[index + 5] & 0x40) == 0x40)
-                  textBox_Description.Text += "16-bit-per-channel deep color\r\n";
-                if ((hex[index + 5] & 0x80) == 0x80)
-                  textBox_Description.Text += "Supports_AI\r\n";
-                // This uses the same 5 MHz scaling as above, taken from payload byte 6.
-                if (hex[index + 6] == 0)
-                  textBox_Description.Text += "Max TMDS Clock < 340MHz\r\n";
-                else textBox_Description.Text += "Max TMDS Clock : " + (hex[index + 6] * 5) + "MHz\r\n";
+                // A block of length 5 ends at the address, so each later byte is read only when the
+                // block reaches it.
+                if (index + 5 <= dec)
+                {
+                  if ((hex[index + 5] & 0x01) == 0x01)
+                    textBox_Description.Text += "DVI Dual Link Operation\r\n";
+                  if ((hex[index + 5] & 0x08) == 0x08)
+                    textBox_Description.Text += "4:4:4 in deep color modes\r\n";
+                  if ((hex[index + 5] & 0x10) == 0x10)
+                    textBox_Description.Text += "10-bit-per-channel deep color\r\n";
+                  if ((hex[index + 5] & 0x20) == 0x20)
+                    textBox_Description.Text += "12-bit-per-channel deep color\r\n";
+                  if ((hex[index + 5] & 0x40) == 0x40)
+                    textBox_Description.Text += "16-bit-per-channel deep color\r\n";
+                  if ((hex[index + 5] & 0x80) == 0x80)
+                    textBox_Description.Text += "Supports_AI\r\n";
+                }
+                if (index + 6 <= dec)
+                {
+                  // This uses the same 5 MHz scaling as above, taken from payload byte 6.
+                  if (hex[index + 6] == 0)
+                    textBox_Description.Text += "Max TMDS Clock < 340MHz\r\n";
+                  else textBox_Description.Text += "Max TMDS Clock : " + (hex[index + 6] * 5) + "MHz\r\n";
+                }
                 byte temp;
                 byte temp1 = 0;
                 byte temp0 = 0;
@@ -422,7 +430,7 @@ namespace SerialCom
                 if ((hex[index + 7] & 0x40) != 0)
                   temp0 += 2;
 
-                if ((hex[index + 7] & 0x20) != 0)//Extended HDMI Video support
+                if (index + 7 <= dec && (hex[index + 7] & 0x20) != 0)//Extended HDMI Video support
                 {
                   temp1 = 0;
                   // The top three bits of the byte at 9 + temp0 give the number of extended video
