@@ -96,12 +96,13 @@ namespace SerialCom.Tests
             }
         }
 
-        /// <summary>An EDID of zeros but the header; 0x06 makes the base block sum to 0.</summary>
-        static string EdidFile(byte baseChecksum, int length = 256)
+        /// <summary>An EDID of zeros but the header and any extension bytes; 0x06 makes the base block sum to 0.</summary>
+        static string EdidFile(byte baseChecksum, int length = 256, byte[] extension = null)
         {
             var hex = new byte[length];
             for (int i = 1; i < 7; i++) hex[i] = 0xFF;
             hex[127] = baseChecksum;
+            extension?.CopyTo(hex, 128);
             var path = Path.GetTempFileName();
             File.WriteAllBytes(path, hex);
             return path;
@@ -131,12 +132,8 @@ namespace SerialCom.Tests
         {
             using (var form = Reach.Open())
             {
-                var path = EdidFile(0x06);
-                var hex = File.ReadAllBytes(path);
                 // A video block with VIC 16, then at byte offset 6 a 720x480p detailed timing.
-                new byte[] { 0x02, 0x03, 0x06, 0x00, 0x41, 0x10, 0x8C, 0x0A, 0xD0, 0x8A, 0x20, 0xE0, 0x2D, 0x10 }.CopyTo(hex, 128);
-                File.WriteAllBytes(path, hex);
-                form.Call("LoadEDIDFile", path);
+                form.Call("LoadEDIDFile", EdidFile(0x06, extension: new byte[] { 0x02, 0x03, 0x06, 0x00, 0x41, 0x10, 0x8C, 0x0A, 0xD0, 0x8A, 0x20, 0xE0, 0x2D, 0x10 }));
                 var report = form.Get<TextBox>("textBox_Description").Text;
                 Assert.Contains("1920x1080p@59.94(60)Hz 16:9", report);
                 Assert.DoesNotContain("Speaker", report);
