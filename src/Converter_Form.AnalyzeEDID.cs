@@ -136,35 +136,35 @@ namespace SerialCom
 			// bytes marks a display descriptor; anything else is a detailed timing.
 			if (hex[54] == 0 && hex[55] == 0)
 			{
-				this.stractMonitorDescriptor(hex, 54);
+				this.strcatMonitorDescriptor(hex, 54);
 			}
 			else
 			{
-				this.stractDetailedTimingDescriptor(hex, 54);
+				this.strcatDetailedTimingDescriptor(hex, 54);
 			}
 			if (hex[72] == 0 && hex[73] == 0)
 			{
-				this.stractMonitorDescriptor(hex, 72);
+				this.strcatMonitorDescriptor(hex, 72);
 			}
 			else
 			{
-				this.stractDetailedTimingDescriptor(hex, 72);
+				this.strcatDetailedTimingDescriptor(hex, 72);
 			}
 			if (hex[90] == 0 && hex[91] == 0)
 			{
-				this.stractMonitorDescriptor(hex, 90);
+				this.strcatMonitorDescriptor(hex, 90);
 			}
 			else
 			{
-				this.stractDetailedTimingDescriptor(hex, 90);
+				this.strcatDetailedTimingDescriptor(hex, 90);
 			}
 			if (hex[108] == 0 && hex[109] == 0)
 			{
-				this.stractMonitorDescriptor(hex, 108);
+				this.strcatMonitorDescriptor(hex, 108);
 			}
 			else
 			{
-				this.stractDetailedTimingDescriptor(hex, 108);
+				this.strcatDetailedTimingDescriptor(hex, 108);
 			}
 			this.textBox_Description.Text = this.textBox_Description.Text + "\r\nChecksum: 0x" + string.Format("{0:X2}", hex[127]);
 			// checksum is not set here; it must already hold the value computed for bytes 0..126.
@@ -187,7 +187,7 @@ namespace SerialCom
 			this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\tSupports YCbCr(4:2:2): " + (((hex[131] & 16) == 16) ? "Yes" : "No");
 			// Data blocks are appended before the extension checksum so the report keeps block
 			// order.
-			this.stractBlockTagExtension(hex);
+			this.strcatBlockTagExtension(hex);
 			this.textBox_Description.Text = this.textBox_Description.Text + "\r\nChecksum: 0x" + string.Format("{0:X2}", hex[255]);
 			// checksumx must already hold the value computed for the extension block.
 			if (this.checksumx == (int)hex[255])
@@ -198,12 +198,12 @@ namespace SerialCom
 			this.textBox_Description.Text = this.textBox_Description.Text + " (false, true: 0x" + string.Format("{0:X2}", this.checksumx) + ")";
 		}
 		/// <summary>
-		/// Appends lenth raw bytes starting at index as space-separated decimal numbers.
+		/// Appends length raw bytes starting at index as space-separated decimal numbers.
 		/// </summary>
-		private void stractVideoBlock(byte[] hex, byte index, byte lenth)
+		private void strcatVideoBlock(byte[] hex, byte index, byte length)
 		{
 			this.textBox_Description.Text += "\r\nVideo Data Block ";
-			for (byte i = index; i < index + lenth; i += 1)
+			for (byte i = index; i < index + length; i += 1)
 			{
 				this.textBox_Description.Text = this.textBox_Description.Text + hex[(int)i] + " ";
 			}
@@ -212,7 +212,7 @@ namespace SerialCom
 		/// The tag byte at index+3 selects the kind: 253 range limits, 252 name, 254 free text, 255
 		/// serial. Other tags print as unknown.
 		/// </summary>
-		private void stractMonitorDescriptor(byte[] hex, byte index)
+		private void strcatMonitorDescriptor(byte[] hex, byte index)
 		{
 			this.textBox_Description.Text += "\r\nDescriptor Block: ";
 			if (hex[(int)(index + 3)] == 253)
@@ -298,7 +298,7 @@ namespace SerialCom
 			}
 			this.textBox_Description.Text += "\r\nBlock Type Unknown or padding Block.";
 		}
-		private void stractDetailedTimingDescriptor(byte[] hex, byte index)
+		private void strcatDetailedTimingDescriptor(byte[] hex, byte index)
 		{
 			this.textBox_Description.Text += "\r\nDetailed Timing Descriptor: ";
 			// Little-endian count in 10 kHz units; dividing by 100 gives MHz. Example: 0x1D, 0x3A

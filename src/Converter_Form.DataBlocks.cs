@@ -12,7 +12,7 @@ namespace SerialCom
     /// as a whole, so the extension must start at offset 128 of the array. Some blocks read bytes
     /// at fixed offsets past their header without checking them against the block length.
     /// </summary>
-    private void stractBlockTagExtension(byte[] hex)
+    private void strcatBlockTagExtension(byte[] hex)
     {
       // 132 is 128 plus the four header bytes of the extension block, which is where the first
       // data block header sits.
