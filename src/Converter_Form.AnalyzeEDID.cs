@@ -20,9 +20,9 @@ namespace SerialCom
 			this.textBox_Description.Text = string.Concat(new object[]
 			{
 				this.textBox_Description.Text,
-				Convert.ToChar((int)((hex[8] >> 2 & 31) + 64)),
-				Convert.ToChar((int)((((int)hex[8] & 3) << 3) + ((int)(hex[9] >> 5) & 7) + 64)),
-				Convert.ToChar((int)(((int)hex[9] & 31) + 64))
+				Convert.ToChar((hex[8] >> 2 & 31) + 64),
+				Convert.ToChar(((hex[8] & 3) << 3) + ((hex[9] >> 5) & 7) + 64),
+				Convert.ToChar((hex[9] & 31) + 64)
 			});
 			// High byte 11 is printed before low byte 10, so the little-endian code reads
 			// naturally.
@@ -32,7 +32,7 @@ namespace SerialCom
 			{
 				this.textBox_Description.Text,
 				"\r\nSerial Number: ",
-				(int)(hex[12] + ((int)hex[13] << 8) + ((int)hex[14] << 16) + ((int)hex[15] << 24))
+				hex[12] + (hex[13] << 8) + (hex[14] << 16) + (hex[15] << 24)
 			});
 			// The year byte counts from 1990, so 30 prints as 2020.
 			this.textBox_Description.Text = string.Concat(new object[]
@@ -41,7 +41,7 @@ namespace SerialCom
 				"\r\nManufacturer Data: week ",
 				hex[16],
 				", year ",
-				(int)(1990 + hex[17])
+				1990 + hex[17]
 			});
 			this.textBox_Description.Text = string.Concat(new object[]
 			{
@@ -68,7 +68,7 @@ namespace SerialCom
 			{
 				this.textBox_Description.Text,
 				"\r\nDisplay Gamma: ",
-				(double)hex[23] / 100.0 + 1.0
+				hex[23] / 100.0 + 1.0
 			});
 			this.textBox_Description.Text += "\r\nFeature Supported: ";
 			this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\tStandby: " + (((hex[24] & 128) == 128) ? "Yes" : "No");
@@ -99,21 +99,21 @@ namespace SerialCom
 			this.textBox_Description.Text += "\r\n\tRed-x: ";
 			// Each coordinate is 10 bits: the high 8 come from bytes 27..34, the low 2 are packed
 			// in byte 25 (red, green) or 26 (blue, white).
-			this.strcatChromaticityConversion((int)(hex[27] << 2) + ((int)(hex[25] >> 6) & 3));
+			this.strcatChromaticityConversion((hex[27] << 2) + ((hex[25] >> 6) & 3));
 			this.textBox_Description.Text += "\r\n\tRed-y: ";
-			this.strcatChromaticityConversion((int)(hex[28] << 2) + ((int)(hex[25] >> 4) & 3));
+			this.strcatChromaticityConversion((hex[28] << 2) + ((hex[25] >> 4) & 3));
 			this.textBox_Description.Text += "\r\n\tGreen-x: ";
-			this.strcatChromaticityConversion((int)(hex[29] << 2) + ((int)(hex[25] >> 2) & 3));
+			this.strcatChromaticityConversion((hex[29] << 2) + ((hex[25] >> 2) & 3));
 			this.textBox_Description.Text += "\r\n\tGreen-y: ";
-			this.strcatChromaticityConversion((int)(hex[30] << 2) + ((int)hex[25] & 3));
+			this.strcatChromaticityConversion((hex[30] << 2) + (hex[25] & 3));
 			this.textBox_Description.Text += "\r\n\tBlue-x: ";
-			this.strcatChromaticityConversion((int)(hex[31] << 2) + ((int)(hex[26] >> 6) & 3));
+			this.strcatChromaticityConversion((hex[31] << 2) + ((hex[26] >> 6) & 3));
 			this.textBox_Description.Text += "\r\n\tBlue-y: ";
-			this.strcatChromaticityConversion((int)(hex[32] << 2) + ((int)(hex[26] >> 4) & 3));
+			this.strcatChromaticityConversion((hex[32] << 2) + ((hex[26] >> 4) & 3));
 			this.textBox_Description.Text += "\r\n\tWhite-x: ";
-			this.strcatChromaticityConversion((int)(hex[33] << 2) + ((int)(hex[26] >> 2) & 3));
+			this.strcatChromaticityConversion((hex[33] << 2) + ((hex[26] >> 2) & 3));
 			this.textBox_Description.Text += "\r\n\tWhite-y: ";
-			this.strcatChromaticityConversion((int)(hex[34] << 2) + ((int)hex[26] & 3));
+			this.strcatChromaticityConversion((hex[34] << 2) + (hex[26] & 3));
 			this.textBox_Description.Text += "\r\nEstablished Timing: ";
 			// Bytes 35 and 36 use rows 0 and 1 of Established_Timings.
 			this.strcatEstablishedTiming(hex[35], 0);
@@ -124,14 +124,14 @@ namespace SerialCom
 				this.textBox_Description.Text += "\r\n\t1152×870@75 Hz";
 			}
 			this.textBox_Description.Text += "\r\nStandard Timing: ";
-			this.strcatStandardTiming((int)hex[38], (int)hex[39]);
-			this.strcatStandardTiming((int)hex[40], (int)hex[41]);
-			this.strcatStandardTiming((int)hex[42], (int)hex[43]);
-			this.strcatStandardTiming((int)hex[44], (int)hex[45]);
-			this.strcatStandardTiming((int)hex[46], (int)hex[47]);
-			this.strcatStandardTiming((int)hex[48], (int)hex[49]);
-			this.strcatStandardTiming((int)hex[50], (int)hex[51]);
-			this.strcatStandardTiming((int)hex[52], (int)hex[53]);
+			this.strcatStandardTiming(hex[38], hex[39]);
+			this.strcatStandardTiming(hex[40], hex[41]);
+			this.strcatStandardTiming(hex[42], hex[43]);
+			this.strcatStandardTiming(hex[44], hex[45]);
+			this.strcatStandardTiming(hex[46], hex[47]);
+			this.strcatStandardTiming(hex[48], hex[49]);
+			this.strcatStandardTiming(hex[50], hex[51]);
+			this.strcatStandardTiming(hex[52], hex[53]);
 			// Four 18-byte slots start at 54, 72, 90 and 108. A zero pixel clock in the first two
 			// bytes marks a display descriptor; anything else is a detailed timing.
 			if (hex[54] == 0 && hex[55] == 0)
@@ -168,7 +168,7 @@ namespace SerialCom
 			}
 			this.textBox_Description.Text = this.textBox_Description.Text + "\r\nChecksum: 0x" + string.Format("{0:X2}", hex[127]);
 			// checksum is not set here; it must already hold the value computed for bytes 0..126.
-			if (this.checksum == (int)hex[127])
+			if (this.checksum == hex[127])
 			{
 				this.textBox_Description.Text += " (true)";
 			}
@@ -190,7 +190,7 @@ namespace SerialCom
 			this.strcatBlockTagExtension(hex);
 			this.textBox_Description.Text = this.textBox_Description.Text + "\r\nChecksum: 0x" + string.Format("{0:X2}", hex[255]);
 			// checksumx must already hold the value computed for the extension block.
-			if (this.checksumx == (int)hex[255])
+			if (this.checksumx == hex[255])
 			{
 				this.textBox_Description.Text += " (true)";
 				return;
@@ -205,7 +205,7 @@ namespace SerialCom
 			this.textBox_Description.Text += "\r\nVideo Data Block ";
 			for (byte i = index; i < index + length; i += 1)
 			{
-				this.textBox_Description.Text = this.textBox_Description.Text + hex[(int)i] + " ";
+				this.textBox_Description.Text = this.textBox_Description.Text + hex[i] + " ";
 			}
 		}
 		/// <summary>
@@ -215,34 +215,34 @@ namespace SerialCom
 		private void strcatMonitorDescriptor(byte[] hex, byte index)
 		{
 			this.textBox_Description.Text += "\r\nDescriptor Block: ";
-			if (hex[(int)(index + 3)] == 253)
+			if (hex[index + 3] == 253)
 			{
 				this.textBox_Description.Text = string.Concat(new object[]
 				{
 					this.textBox_Description.Text,
 					"\r\n\tMin Vertical Rate: ",
-					hex[(int)(index + 5)],
+					hex[index + 5],
 					" Hz"
 				});
 				this.textBox_Description.Text = string.Concat(new object[]
 				{
 					this.textBox_Description.Text,
 					"\r\n\tMax Vertical Rate: ",
-					hex[(int)(index + 6)],
+					hex[index + 6],
 					" Hz"
 				});
 				this.textBox_Description.Text = string.Concat(new object[]
 				{
 					this.textBox_Description.Text,
 					"\r\n\tMin Horizontal Rate: ",
-					hex[(int)(index + 7)],
+					hex[index + 7],
 					" kHz"
 				});
 				this.textBox_Description.Text = string.Concat(new object[]
 				{
 					this.textBox_Description.Text,
 					"\r\n\tMax Horizontal Rate: ",
-					hex[(int)(index + 8)],
+					hex[index + 8],
 					" kHz"
 				});
 				// The raw byte counts 10 MHz steps, so it is multiplied by 10.
@@ -250,12 +250,12 @@ namespace SerialCom
 				{
 					this.textBox_Description.Text,
 					"\r\n\tMax Supported pixel clock rate: ",
-					(int)(hex[(int)(index + 9)] * 10),
+					hex[index + 9] * 10,
 					" MHz"
 				});
 				return;
 			}
-			if (hex[(int)(index + 3)] == 252)
+			if (hex[index + 3] == 252)
 			{
 				this.textBox_Description.Text += "\r\n\tMonitor Name: ";
 				// The text field is at most 13 bytes from index+5. A line feed (10) ends it early,
@@ -270,7 +270,7 @@ namespace SerialCom
 				}
 				return;
 			}
-			if (hex[(int)(index + 3)] == 254)
+			if (hex[index + 3] == 254)
 			{
 				this.textBox_Description.Text += "\r\n\tASCII string: ";
 				for (int j = 0; j < 13; j++)
@@ -283,7 +283,7 @@ namespace SerialCom
 				}
 				return;
 			}
-			if (hex[(int)(index + 3)] == 255)
+			if (hex[index + 3] == 255)
 			{
 				this.textBox_Description.Text += "\r\n\tMonitor Serial Number: ";
 				for (int k = 0; k < 13; k++)
@@ -307,7 +307,7 @@ namespace SerialCom
 			{
 				this.textBox_Description.Text,
 				"\r\n\tPixel Clock: ",
-				(((int)hex[(int)(index + 1)] << 8) + (int)hex[(int)index]) / 100.0,
+				((hex[index + 1] << 8) + hex[index]) / 100.0,
 				"MHz"
 			});
 			// 12-bit value: the low 8 bits come from index+2 and the high 4 from the upper nibble
@@ -316,28 +316,28 @@ namespace SerialCom
 			{
 				this.textBox_Description.Text,
 				"\r\n\tHorizontal Active: ",
-				((int)(hex[(int)(index + 4)] >> 4) << 8) + (int)hex[(int)(index + 2)],
+				((hex[index + 4] >> 4) << 8) + hex[index + 2],
 				" pixels"
 			});
 			this.textBox_Description.Text = string.Concat(new object[]
 			{
 				this.textBox_Description.Text,
 				"\r\n\tHorizontal Blanking: ",
-				(((int)hex[(int)(index + 4)] & 15) << 8) + (int)hex[(int)(index + 3)],
+				((hex[index + 4] & 15) << 8) + hex[index + 3],
 				" pixels"
 			});
 			this.textBox_Description.Text = string.Concat(new object[]
 			{
 				this.textBox_Description.Text,
 				"\r\n\tVertical Active: ",
-				((int)(hex[(int)(index + 7)] >> 4) << 8) + (int)hex[(int)(index + 5)],
+				((hex[index + 7] >> 4) << 8) + hex[index + 5],
 				" pixels"
 			});
 			this.textBox_Description.Text = string.Concat(new object[]
 			{
 				this.textBox_Description.Text,
 				"\r\n\tVertical Blanking: ",
-				(((int)hex[(int)(index + 7)] & 15) << 8) + (int)hex[(int)(index + 6)],
+				((hex[index + 7] & 15) << 8) + hex[index + 6],
 				" pixels"
 			});
 			// 10-bit value whose top two bits are taken from byte index+11.
@@ -345,28 +345,28 @@ namespace SerialCom
 			{
 				this.textBox_Description.Text,
 				"\r\n\tHorizontal Front Porch: ",
-				(((int)(hex[(int)(index + 11)] >> 6) & 3) << 8) + (int)hex[(int)(index + 8)],
+				(((hex[index + 11] >> 6) & 3) << 8) + hex[index + 8],
 				" pixels"
 			});
 			this.textBox_Description.Text = string.Concat(new object[]
 			{
 				this.textBox_Description.Text,
 				"\r\n\tHorizontal Sync Pulse: ",
-				(((int)(hex[(int)(index + 11)] >> 4) & 3) << 8) + (int)hex[(int)(index + 9)],
+				(((hex[index + 11] >> 4) & 3) << 8) + hex[index + 9],
 				" pixels"
 			});
 			this.textBox_Description.Text = string.Concat(new object[]
 			{
 				this.textBox_Description.Text,
 				"\r\n\tVertical Front Porch: ",
-				(((int)(hex[(int)(index + 11)] >> 2) & 3) << 8) + (int)hex[(int)(index + 10)] >> 4,
+				(((hex[index + 11] >> 2) & 3) << 8) + hex[index + 10] >> 4,
 				" pixels"
 			});
 			this.textBox_Description.Text = string.Concat(new object[]
 			{
 				this.textBox_Description.Text,
 				"\r\n\tVertical Sync Pulse: ",
-				(((int)hex[(int)(index + 11)] & 3) << 4) + ((int)hex[(int)(index + 10)] & 15),
+				((hex[index + 11] & 3) << 4) + (hex[index + 10] & 15),
 				" pixels"
 			});
 			// 12-bit millimetre sizes; byte index+14 supplies the upper nibble for each.
@@ -374,36 +374,36 @@ namespace SerialCom
 			{
 				this.textBox_Description.Text,
 				"\r\n\tHorizontal Image Size: ",
-				((int)(hex[(int)(index + 14)] >> 4) << 8) + (int)hex[(int)(index + 12)],
+				((hex[index + 14] >> 4) << 8) + hex[index + 12],
 				" mm"
 			});
 			this.textBox_Description.Text = string.Concat(new object[]
 			{
 				this.textBox_Description.Text,
 				"\r\n\tVertical Image Size: ",
-				(((int)hex[(int)(index + 14)] & 15) << 8) + (int)hex[(int)(index + 13)],
+				((hex[index + 14] & 15) << 8) + hex[index + 13],
 				" mm"
 			});
 			this.textBox_Description.Text = string.Concat(new object[]
 			{
 				this.textBox_Description.Text,
 				"\r\n\tHorizontal Border: ",
-				hex[(int)(index + 15)],
+				hex[index + 15],
 				" pixels"
 			});
 			this.textBox_Description.Text = string.Concat(new object[]
 			{
 				this.textBox_Description.Text,
 				"\r\n\tVertical Border: ",
-				hex[(int)(index + 16)],
+				hex[index + 16],
 				" lines"
 			});
-			this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\tInterlaced: " + (((hex[(int)(index + 17)] & 128) == 128) ? "Yes" : "No");
-			this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\tStereo: " + (((hex[(int)(index + 17)] & 96) != 0) ? "Yes" : "No");
-			this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\tSeparate Sync: " + (((hex[(int)(index + 17)] & 24) == 24) ? "Yes" : "No");
-			this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\tVertical Sync Positive: " + (((hex[(int)(index + 17)] & 4) == 4) ? "Yes" : "No");
-			this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\tHorizontal Sync Positive: " + (((hex[(int)(index + 17)] & 2) == 2) ? "Yes" : "No");
-			this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\tStereo Mode: " + (((hex[(int)(index + 17)] & 1) == 1) ? "Yes" : "No");
+			this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\tInterlaced: " + (((hex[index + 17] & 128) == 128) ? "Yes" : "No");
+			this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\tStereo: " + (((hex[index + 17] & 96) != 0) ? "Yes" : "No");
+			this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\tSeparate Sync: " + (((hex[index + 17] & 24) == 24) ? "Yes" : "No");
+			this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\tVertical Sync Positive: " + (((hex[index + 17] & 4) == 4) ? "Yes" : "No");
+			this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\tHorizontal Sync Positive: " + (((hex[index + 17] & 2) == 2) ? "Yes" : "No");
+			this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\tStereo Mode: " + (((hex[index + 17] & 1) == 1) ? "Yes" : "No");
 		}
 		/// <summary>
 		/// Reads value as a 10-bit binary fraction, i.e. value/1024. Example: 655 gives 0.6396,
@@ -418,7 +418,7 @@ namespace SerialCom
 				// 1/1024.
 				if ((value >> 10 - i & 1) == 1)
 				{
-					num += 1.0 / Math.Pow(2.0, (double)i);
+					num += 1.0 / Math.Pow(2.0, i);
 				}
 			}
 			this.textBox_Description.Text += Math.Round(num, 3).ToString().PadRight(5, '0');
@@ -432,7 +432,7 @@ namespace SerialCom
 			{
 				if ((value >> 7 - i & 1) == 1)
 				{
-					this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\t" + this.Established_Timings[(int)type, i];
+					this.textBox_Description.Text = this.textBox_Description.Text + "\r\n\t" + this.Established_Timings[type, i];
 				}
 			}
 		}

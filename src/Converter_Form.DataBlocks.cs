@@ -26,7 +26,7 @@ namespace SerialCom
         byte tag = (byte)(hex[index] >> 5);
         // dec is the offset of the block's last payload byte. For example, 0x2B at 132 gives tag 1
         // and length 11, so dec is 143 and the payload runs from 133 to 143.
-        byte dec = (byte)(index + (byte)(hex[index] & 0x1f));
+        byte dec = (byte)(index + (hex[index] & 0x1f));
         // From here on, index points at the first payload byte in every case.
         index++;
         switch (tag)
@@ -42,7 +42,7 @@ namespace SerialCom
               {
                 // Bits 6 to 3 of the first descriptor byte give the format code. For example, 0x09
                 // gives format 1 (LPCM) and a channel field of 1.
-                byte audio = (byte)((byte)(hex[index] & 0x78) >> 3);
+                byte audio = (byte)((hex[index] & 0x78) >> 3);
                 switch (audio)
                 {
                   case (byte)0: index += 2; break;
@@ -51,29 +51,29 @@ namespace SerialCom
                       // The low three bits store the channel count minus one. Fields 5 and 7 (6
                       // and 8 channels) print as "5.1" and "7.1", and any other field prints as
                       // field plus one. The format cases below use the same rule.
-                      if ((byte)(hex[index] & 0x07) == 5 | (byte)(hex[index] & 0x07) == 7)
-                        textBox_Description.Text += "\r\nLPCM " + (byte)(hex[index] & 0x07) + ".1 channels ";
+                      if ((hex[index] & 0x07) == 5 | (hex[index] & 0x07) == 7)
+                        textBox_Description.Text += "\r\nLPCM " + (hex[index] & 0x07) + ".1 channels ";
                       else
-                        textBox_Description.Text += "\r\nLPCM " + (byte)((byte)(hex[index] & 0x07) + 1) + " channels ";
+                        textBox_Description.Text += "\r\nLPCM " + ((hex[index] & 0x07) + 1) + " channels ";
 
                       // This moves to the third descriptor byte, which holds the LPCM bit-depth
                       // flags. It must run before the sample-rate checks below, because they read
                       // index - 1.
                       index += 2;
-                      if ((byte)(hex[index] & 0x01) == 0x01)
+                      if ((hex[index] & 0x01) == 0x01)
                         textBox_Description.Text += ", 16 bit ";
-                      if ((byte)(hex[index] & 0x02) == 0x02)
+                      if ((hex[index] & 0x02) == 0x02)
                         textBox_Description.Text += ", 20 bit ";
-                      if ((byte)(hex[index] & 0x04) == 0x04)
+                      if ((hex[index] & 0x04) == 0x04)
                         textBox_Description.Text += ", 24 bit ";
                     }
                     break;
                   case (byte)2:
                     {
-                      if ((byte)(hex[index] & 0x07) == 5 | (byte)(hex[index] & 0x07) == 7)
-                        textBox_Description.Text += "\r\nDolby Digital " + (byte)(hex[index] & 0x07) + ".1 channels ";
+                      if ((hex[index] & 0x07) == 5 | (hex[index] & 0x07) == 7)
+                        textBox_Description.Text += "\r\nDolby Digital " + (hex[index] & 0x07) + ".1 channels ";
                       else
-                        textBox_Description.Text += "\r\nDolby Digital " + (byte)((byte)(hex[index] & 0x07) + 1) + " channels ";
+                        textBox_Description.Text += "\r\nDolby Digital " + ((hex[index] & 0x07) + 1) + " channels ";
                       index += 2;
                       // For this format and the ones up to 8, the third byte is printed multiplied
                       // by 8. For example, 80 prints as 640.
@@ -82,70 +82,70 @@ namespace SerialCom
                     break;
                   case (byte)3:
                     {
-                      if ((byte)(hex[index] & 0x07) == 5 | (byte)(hex[index] & 0x07) == 7)
-                        textBox_Description.Text += "\r\nMPEG1(Layers 1 & 2) " + (byte)(hex[index] & 0x07) + ".1 channels ";
+                      if ((hex[index] & 0x07) == 5 | (hex[index] & 0x07) == 7)
+                        textBox_Description.Text += "\r\nMPEG1(Layers 1 & 2) " + (hex[index] & 0x07) + ".1 channels ";
                       else
-                        textBox_Description.Text += "\r\nMPEG1(Layers 1 & 2) " + (byte)((byte)(hex[index] & 0x07) + 1) + " channels ";
+                        textBox_Description.Text += "\r\nMPEG1(Layers 1 & 2) " + ((hex[index] & 0x07) + 1) + " channels ";
                       index += 2;
                       textBox_Description.Text += ", Max bit rate " + (hex[index] * 8) + "kHz ";
                     }
                     break;
                   case (byte)4:
                     {
-                      if ((byte)(hex[index] & 0x07) == 5 | (byte)(hex[index] & 0x07) == 7)
-                        textBox_Description.Text += "\r\nMP3 " + (byte)(hex[index] & 0x07) + ".1 channels ";
+                      if ((hex[index] & 0x07) == 5 | (hex[index] & 0x07) == 7)
+                        textBox_Description.Text += "\r\nMP3 " + (hex[index] & 0x07) + ".1 channels ";
                       else
-                        textBox_Description.Text += "\r\nMP3 " + (byte)((byte)(hex[index] & 0x07) + 1) + " channels ";
+                        textBox_Description.Text += "\r\nMP3 " + ((hex[index] & 0x07) + 1) + " channels ";
                       index += 2;
                       textBox_Description.Text += ", Max bit rate " + (hex[index] * 8) + "kHz ";
                     }
                     break;
                   case (byte)5:
                     {
-                      if ((byte)(hex[index] & 0x07) == 5 | (byte)(hex[index] & 0x07) == 7)
-                        textBox_Description.Text += "\r\nMPEG2 Digital " + (byte)(hex[index] & 0x07) + ".1 channels ";
+                      if ((hex[index] & 0x07) == 5 | (hex[index] & 0x07) == 7)
+                        textBox_Description.Text += "\r\nMPEG2 Digital " + (hex[index] & 0x07) + ".1 channels ";
                       else
-                        textBox_Description.Text += "\r\nMPEG2 Digital " + (byte)((byte)(hex[index] & 0x07) + 1) + " channels ";
+                        textBox_Description.Text += "\r\nMPEG2 Digital " + ((hex[index] & 0x07) + 1) + " channels ";
                       index += 2;
                       textBox_Description.Text += ", Max bit rate " + (hex[index] * 8) + "kHz ";
                     }
                     break;
                   case (byte)6:
                     {
-                      if ((byte)(hex[index] & 0x07) == 5 | (byte)(hex[index] & 0x07) == 7)
-                        textBox_Description.Text += "\r\nAAC Digital " + (byte)(hex[index] & 0x07) + ".1 channels ";
+                      if ((hex[index] & 0x07) == 5 | (hex[index] & 0x07) == 7)
+                        textBox_Description.Text += "\r\nAAC Digital " + (hex[index] & 0x07) + ".1 channels ";
                       else
-                        textBox_Description.Text += "\r\nAAC Digital " + (byte)((byte)(hex[index] & 0x07) + 1) + " channels ";
+                        textBox_Description.Text += "\r\nAAC Digital " + ((hex[index] & 0x07) + 1) + " channels ";
                       index += 2;
                       textBox_Description.Text += ", Max bit rate " + (hex[index] * 8) + "kHz ";
                     }
                     break;
                   case (byte)7:
                     {
-                      if ((byte)(hex[index] & 0x07) == 5 | (byte)(hex[index] & 0x07) == 7)
-                        textBox_Description.Text += "\r\nDTS Digital " + (byte)(hex[index] & 0x07) + ".1 channels ";
+                      if ((hex[index] & 0x07) == 5 | (hex[index] & 0x07) == 7)
+                        textBox_Description.Text += "\r\nDTS Digital " + (hex[index] & 0x07) + ".1 channels ";
                       else
-                        textBox_Description.Text += "\r\nDTS Digital " + (byte)((byte)(hex[index] & 0x07) + 1) + " channels ";
+                        textBox_Description.Text += "\r\nDTS Digital " + ((hex[index] & 0x07) + 1) + " channels ";
                       index += 2;
                       textBox_Description.Text += ", Max bit rate " + (hex[index] * 8) + "kHz ";
                     }
                     break;
                   case (byte)8:
                     {
-                      if ((byte)(hex[index] & 0x07) == 5 | (byte)(hex[index] & 0x07) == 7)
-                        textBox_Description.Text += "\r\nATRAC Digital " + (byte)(hex[index] & 0x07) + ".1 channels ";
+                      if ((hex[index] & 0x07) == 5 | (hex[index] & 0x07) == 7)
+                        textBox_Description.Text += "\r\nATRAC Digital " + (hex[index] & 0x07) + ".1 channels ";
                       else
-                        textBox_Description.Text += "\r\nATRAC Digital " + (byte)((byte)(hex[index] & 0x07) + 1) + " channels ";
+                        textBox_Description.Text += "\r\nATRAC Digital " + ((hex[index] & 0x07) + 1) + " channels ";
                       index += 2;
                       textBox_Description.Text += ", Max bit rate " + (hex[index] * 8) + "kHz ";
                     }
                     break;
                   case (byte)9:
                     {
-                      if ((byte)(hex[index] & 0x07) == 5 | (byte)(hex[index] & 0x07) == 7)
-                        textBox_Description.Text += "\r\nOne Bit Audio " + (byte)(hex[index] & 0x07) + ".1 channels ";
+                      if ((hex[index] & 0x07) == 5 | (hex[index] & 0x07) == 7)
+                        textBox_Description.Text += "\r\nOne Bit Audio " + (hex[index] & 0x07) + ".1 channels ";
                       else
-                        textBox_Description.Text += "\r\nOne Bit Audio " + (byte)((byte)(hex[index] & 0x07) + 1) + " channels ";
+                        textBox_Description.Text += "\r\nOne Bit Audio " + ((hex[index] & 0x07) + 1) + " channels ";
                       // Formats 9 and above print no third-byte detail. The step of 2 still keeps
                       // the sample-rate read and the loop step aligned.
                       index += 2;
@@ -153,10 +153,10 @@ namespace SerialCom
                     break;
                   case (byte)10:
                     {
-                      if ((byte)(hex[index] & 0x07) == 5 | (byte)(hex[index] & 0x07) == 7)
-                        textBox_Description.Text += "\r\nDolby Digital+ " + (byte)(hex[index] & 0x07) + ".1 channels ";
+                      if ((hex[index] & 0x07) == 5 | (hex[index] & 0x07) == 7)
+                        textBox_Description.Text += "\r\nDolby Digital+ " + (hex[index] & 0x07) + ".1 channels ";
                       else
-                        textBox_Description.Text += "\r\nDolby Digital+ " + (byte)((byte)(hex[index] & 0x07) + 1) + " channels ";
+                        textBox_Description.Text += "\r\nDolby Digital+ " + ((hex[index] & 0x07) + 1) + " channels ";
                       index += 2;
                     }
                     break;
@@ -164,45 +164,45 @@ namespace SerialCom
                     {
                       if ((hex[index + 2] & 0x01) == 0x01)
                       {
-                        if ((byte)(hex[index] & 0x07) == 5 | (byte)(hex[index] & 0x07) == 7)
-                          textBox_Description.Text += "\r\nDTS-HD Master " + (byte)(hex[index] & 0x07) + ".1 channels ";
+                        if ((hex[index] & 0x07) == 5 | (hex[index] & 0x07) == 7)
+                          textBox_Description.Text += "\r\nDTS-HD Master " + (hex[index] & 0x07) + ".1 channels ";
                         else
-                          textBox_Description.Text += "\r\nDTS-HD Master " + (byte)((byte)(hex[index] & 0x07) + 1) + " channels ";
+                          textBox_Description.Text += "\r\nDTS-HD Master " + ((hex[index] & 0x07) + 1) + " channels ";
                       }
                       else
                       {
-                        if ((byte)(hex[index] & 0x07) == 5 | (byte)(hex[index] & 0x07) == 7)
-                          textBox_Description.Text += "\r\nDTS-HD Master " + (byte)(hex[index] & 0x07) + ".1 channels ";
+                        if ((hex[index] & 0x07) == 5 | (hex[index] & 0x07) == 7)
+                          textBox_Description.Text += "\r\nDTS-HD Master " + (hex[index] & 0x07) + ".1 channels ";
                         else
-                          textBox_Description.Text += "\r\nDTS-HD Master " + (byte)((byte)(hex[index] & 0x07) + 1) + " channels ";
+                          textBox_Description.Text += "\r\nDTS-HD Master " + ((hex[index] & 0x07) + 1) + " channels ";
                       }
                       index += 2;
                     }
                     break;
                   case (byte)12:
                     {
-                      if ((byte)(hex[index] & 0x07) == 5 | (byte)(hex[index] & 0x07) == 7)
-                        textBox_Description.Text += "\r\nDolby TrueHD " + (byte)(hex[index] & 0x07) + ".1 channels ";
+                      if ((hex[index] & 0x07) == 5 | (hex[index] & 0x07) == 7)
+                        textBox_Description.Text += "\r\nDolby TrueHD " + (hex[index] & 0x07) + ".1 channels ";
                       else
-                        textBox_Description.Text += "\r\nDolby TrueHD " + (byte)((byte)(hex[index] & 0x07) + 1) + " channels ";
+                        textBox_Description.Text += "\r\nDolby TrueHD " + ((hex[index] & 0x07) + 1) + " channels ";
                       index += 2;
                     }
                     break;
                   case (byte)13:
                     {
-                      if ((byte)(hex[index] & 0x07) == 5 | (byte)(hex[index] & 0x07) == 7)
-                        textBox_Description.Text += "\r\nDST " + (byte)(hex[index] & 0x07) + ".1 channels ";
+                      if ((hex[index] & 0x07) == 5 | (hex[index] & 0x07) == 7)
+                        textBox_Description.Text += "\r\nDST " + (hex[index] & 0x07) + ".1 channels ";
                       else
-                        textBox_Description.Text += "\r\nDST " + (byte)((byte)(hex[index] & 0x07) + 1) + " channels ";
+                        textBox_Description.Text += "\r\nDST " + ((hex[index] & 0x07) + 1) + " channels ";
                       index += 2;
                     }
                     break;
                   case (byte)14:
                     {
-                      if ((byte)(hex[index] & 0x07) == 5 | (byte)(hex[index] & 0x07) == 7)
-                        textBox_Description.Text += "\r\nWMA Pro " + (byte)(hex[index] & 0x07) + ".1 channels ";
+                      if ((hex[index] & 0x07) == 5 | (hex[index] & 0x07) == 7)
+                        textBox_Description.Text += "\r\nWMA Pro " + (hex[index] & 0x07) + ".1 channels ";
                       else
-                        textBox_Description.Text += "\r\nWMA Pro " + (byte)((byte)(hex[index] & 0x07) + 1) + " channels ";
+                        textBox_Description.Text += "\r\nWMA Pro " + ((hex[index] & 0x07) + 1) + " channels ";
                       index += 2;
                     }
                     break;
@@ -210,7 +210,7 @@ namespace SerialCom
                     {
                       // This reserved code always prints the field plus one, without the ".1"
                       // form.
-                      textBox_Description.Text += "\r\nReserved for audio format 15 " + (byte)((byte)(hex[index] & 0x07) + 1) + " channels  ";
+                      textBox_Description.Text += "\r\nReserved for audio format 15 " + ((hex[index] & 0x07) + 1) + " channels  ";
                       index += 2;
                     }
                     break;
