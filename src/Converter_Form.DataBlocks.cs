@@ -24,9 +24,9 @@ namespace SerialCom
         // A header byte holds the block tag in its top three bits and the payload length in its
         // low five bits.
         byte tag = (byte)(hex[index] >> 5);
-        // dec is the offset of the block's last payload byte. For example, 0x2B at 132 gives tag 1
-        // and length 11, so dec is 143 and the payload runs from 133 to 143.
-        byte dec = (byte)(index + (hex[index] & 0x1f));
+        // end is the offset of the block's last payload byte. For example, 0x2B at 132 gives tag 1
+        // and length 11, so end is 143 and the payload runs from 133 to 143.
+        byte end = (byte)(index + (hex[index] & 0x1f));
         // From here on, index points at the first payload byte in every case.
         index++;
         switch (tag)
@@ -38,12 +38,12 @@ namespace SerialCom
               textBox_Description.Text += "\r\n**********Audio Data Block**********";
               // Each pass reads one three-byte short audio descriptor. The case adds 2 and the
               // loop step adds 1.
-              for (; index <= dec; index++)
+              for (; index <= end; index++)
               {
                 // Bits 6 to 3 of the first descriptor byte give the format code. For example, 0x09
                 // gives format 1 (LPCM) and a channel field of 1.
-                byte audio = (byte)((hex[index] & 0x78) >> 3);
-                switch (audio)
+                byte format = (byte)((hex[index] & 0x78) >> 3);
+                switch (format)
                 {
                   case (byte)0: index += 2; break;
                   case (byte)1:
@@ -239,13 +239,13 @@ namespace SerialCom
           case (byte)2:
             {
               textBox_Description.Text += "\r\n\r\n**********Video Data Block**********\r\n";
-              // Each short video descriptor is one byte, so the loop ends with index at dec + 1.
-              for (; index <= dec; index++)
+              // Each short video descriptor is one byte, so the loop ends with index at end + 1.
+              for (; index <= end; index++)
               {
                 // Bit 7 is masked off so only the low seven bits select the mode. For example,
                 // 0x90 gives 16 (1920x1080p@60). Codes with no case print nothing.
-                byte svd2 = (byte)(hex[index] & 0x7f);
-                switch (svd2)
+                byte vic = (byte)(hex[index] & 0x7f);
+                switch (vic)
                 {
                   case (byte)1: textBox_Description.Text += "640x480p@59.94(60)Hz  4:3\r\n"; break;
                   case (byte)2: textBox_Description.Text += "720x480p@59.94(60)Hz  4:3\r\n"; break;
@@ -397,7 +397,7 @@ namespace SerialCom
                 textBox_Description.Text += "CEC Physical Address: " + ((hex[index + 3] & 0xf0) >> 4) + (hex[index + 3] & 0x0f) + (((hex[index + 4] & 0xf0) >> 4)) + (hex[index + 4] & 0x0f) + "\r\n";
                 // A block of length 5 ends at the address, so each later byte is read only when the
                 // block reaches it.
-                if (index + 5 <= dec)
+                if (index + 5 <= end)
                 {
                   if ((hex[index + 5] & 0x01) == 0x01)
                     textBox_Description.Text += "DVI Dual Link Operation\r\n";
@@ -412,82 +412,80 @@ namespace SerialCom
                   if ((hex[index + 5] & 0x80) == 0x80)
                     textBox_Description.Text += "Supports_AI\r\n";
                 }
-                if (index + 6 <= dec)
+                if (index + 6 <= end)
                 {
                   // This uses the same 5 MHz scaling as above, taken from payload byte 6.
                   if (hex[index + 6] == 0)
                     textBox_Description.Text += "Max TMDS Clock < 340MHz\r\n";
                   else textBox_Description.Text += "Max TMDS Clock : " + (hex[index + 6] * 5) + "MHz\r\n";
                 }
-                byte temp;
-                byte temp1 = 0;
-                byte temp0 = 0;
-                // temp0 counts the optional latency bytes that shift every later field. Bit 7 of
-                // byte 7 adds 2 and bit 6 adds 2, so temp0 is 0, 2 or 4.
-                temp0 = 0;
+                byte vicCount;
+                byte multi3D = 0;
+                byte shift = 0;
+                // shift counts the optional latency bytes that move every later field. Bit 7 of
+                // byte 7 adds 2 and bit 6 adds 2, so shift is 0, 2 or 4.
                 if ((hex[index + 7] & 0x80) != 0)
-                  temp0 = 2;
+                  shift = 2;
                 if ((hex[index + 7] & 0x40) != 0)
-                  temp0 += 2;
+                  shift += 2;
 
-                if (index + 7 <= dec && (hex[index + 7] & 0x20) != 0)//Extended HDMI Video support
+                if (index + 7 <= end && (hex[index + 7] & 0x20) != 0)//Extended HDMI Video support
                 {
-                  temp1 = 0;
-                  // The top three bits of the byte at 9 + temp0 give the number of extended video
-                  // codes, from 0 to 7. The codes follow from 10 + temp0.
-                  temp = (byte)((hex[index + 9 + temp0] & 0xe0) >> 5);
-                  for (int i = 0; i < temp; i++)
+                  // The top three bits of the byte at 9 + shift give the number of extended video
+                  // codes, from 0 to 7. The codes follow from 10 + shift.
+                  vicCount = (byte)((hex[index + 9 + shift] & 0xe0) >> 5);
+                  for (int i = 0; i < vicCount; i++)
                   {
                     // Only codes 1 to 4 are named, and other codes print nothing.
-                    if (hex[temp0 + index + 10 + i] == 1)//4k*2k
+                    if (hex[shift + index + 10 + i] == 1)//4k*2k
                       textBox_Description.Text += "4K x 2K@(29.97)30 Hz\r\n";
-                    if (hex[temp0 + index + 10 + i] == 2)
+                    if (hex[shift + index + 10 + i] == 2)
                       textBox_Description.Text += "4K x 2K@25 Hz\r\n";
-                    if (hex[temp0 + index + 10 + i] == 3)
+                    if (hex[shift + index + 10 + i] == 3)
                       textBox_Description.Text += "4K x 2K@(23.98)24 Hz\r\n";
-                    if (hex[temp0 + index + 10 + i] == 4)
+                    if (hex[shift + index + 10 + i] == 4)
                       textBox_Description.Text += "4K x 2K@24 Hz(SMPTE)\r\n";
                   }
-                  // The byte at 8 + temp0 holds the 3D flag in bit 7 and a two-bit multi-3D field
+                  // The byte at 8 + shift holds the 3D flag in bit 7 and a two-bit multi-3D field
                   // in bits 6 and 5.
-                  if ((hex[index + 8 + temp0] & 0x80) != 0) //3D support
+                  if ((hex[index + 8 + shift] & 0x80) != 0) //3D support
                   {
-                    temp1 = (byte)((hex[index + 8 + temp0] & 0x60) >> 5);
+                    multi3D = (byte)((hex[index + 8 + shift] & 0x60) >> 5);
                     // Adding the code count here moves the 3D offsets past the code list. This
-                    // must come after the code loop, which reads with temp0 before the count is
+                    // must come after the code loop, which reads with shift before the count is
                     // added.
-                    temp0 += temp; ;
+                    shift += vicCount;
                     // Only field values 1 and 2 are read as having the two-byte 3D structure mask.
                     // Values 0 and 3 print no 3D modes.
-                    if (temp1 == 1 || (temp1) == 2)
+                    if (multi3D == 1 || multi3D == 2)
                     {
                       textBox_Description.Text += "3D Support:\r\n";
                       // Any bit set in the high mask byte is reported as Side-by-Side(Half). The
-                      // low mask byte at 11 + temp0 supplies the remaining modes.
-                      if (hex[index + 10 + temp0] != 0)
+                      // low mask byte at 11 + shift supplies the remaining modes.
+                      if (hex[index + 10 + shift] != 0)
                         textBox_Description.Text += "Side-by-Side(Half) with all sub-sampling\r\n";
-                      if ((hex[index + 11 + temp0] & 0x01) == 0x01)
+                      if ((hex[index + 11 + shift] & 0x01) == 0x01)
                         textBox_Description.Text += "Frame packing\r\n";
-                      if ((hex[index + 11 + temp0] & 0x02) == 0x02)
+                      if ((hex[index + 11 + shift] & 0x02) == 0x02)
                         textBox_Description.Text += "Field alternative\r\n";
-                      if ((hex[index + 11 + temp0] & 0x04) == 0x04)
+                      if ((hex[index + 11 + shift] & 0x04) == 0x04)
                         textBox_Description.Text += "Line alternative\r\n";
-                      if ((hex[index + 11 + temp0] & 0x08) == 0x08)
+                      if ((hex[index + 11 + shift] & 0x08) == 0x08)
                         textBox_Description.Text += "Side-by-Side(Full)\r\n";
-                      if ((hex[index + 11 + temp0] & 0x10) == 0x10)
+                      if ((hex[index + 11 + shift] & 0x10) == 0x10)
                         textBox_Description.Text += "L + depth\r\n";
-                      if ((hex[index + 11 + temp0] & 0x20) == 0x20)
+                      if ((hex[index + 11 + shift] & 0x20) == 0x20)
                         textBox_Description.Text += "L + depth + graphics + graphics-depth\r\n";
-                      if ((hex[index + 11 + temp0] & 0x40) == 0x40)
+                      if ((hex[index + 11 + shift] & 0x40) == 0x40)
                         textBox_Description.Text += "Top-and-Bottom\r\n";
 
                     }
                   }
                 }
               }
-              // Both vendor layouts resume at the byte after dec, however many payload bytes were
+              // Both vendor layouts resume at the byte after end, however many payload bytes were
               // actually read.
-              index = (byte)(dec + 1);
+              index = (byte)(end + 1);
             }
             break;
           case (byte)4:
@@ -508,14 +506,14 @@ namespace SerialCom
             if ((hex[index] & 0x40) == 0x40)
               textBox_Description.Text += " RLC/RRC ";
             textBox_Description.Text += "\r\n";
-            // This steps over a three-byte payload without using dec. The next header is therefore
+            // This steps over a three-byte payload without using end. The next header is therefore
             // found correctly only when the block length is 3.
             index += 3;
             break;
-          // Tags 5 to 7 are skipped unread by jumping to the byte after dec.
-          case (byte)5: index = (byte)(dec + 1); break;
-          case (byte)6: index = (byte)(dec + 1); break;
-          case (byte)7: index = (byte)(dec + 1); break;
+          // Tags 5 to 7 are skipped unread by jumping to the byte after end.
+          case (byte)5: index = (byte)(end + 1); break;
+          case (byte)6: index = (byte)(end + 1); break;
+          case (byte)7: index = (byte)(end + 1); break;
           default:
             index = 0xff; break;
         }
