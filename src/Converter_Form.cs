@@ -1017,7 +1017,7 @@ namespace SerialCom
             }
         }
 
-        #region No Problem
+        #region Recording the picks
         /// <summary>
         /// Each resolution owns one byte, and each frequency index is one bit; for example, index 3
         /// sets 0x08. Both combo boxes need a selection, because a SelectedIndex of -1 would index
