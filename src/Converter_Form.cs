@@ -564,13 +564,13 @@ namespace SerialCom
                         MessageBox.Show("Enter an integer.");
                         return;
                     }
-                    int tmpInt = 0;
+                    int rate = 0;
                     try
                     {
-                        tmpInt = Convert.ToInt32(TB_Audio_MBR.Text);
+                        rate = Convert.ToInt32(TB_Audio_MBR.Text);
                         // The rate is stored divided by 8 in one byte, so 2040 is the largest
                         // value that fits: 2040 / 8 = 255.
-                        if (tmpInt < 0 || tmpInt > 2040)
+                        if (rate < 0 || rate > 2040)
                         {
                             MessageBox.Show("Range: 0~2040");
                             return;
@@ -584,7 +584,7 @@ namespace SerialCom
 
                     // Shows the rate as it is stored. Integer division drops the remainder, so
                     // 1003 becomes 125 and shows as 1000.
-                    temp += "MBR: " + ((tmpInt / 8) * 8);
+                    temp += "MBR: " + ((rate / 8) * 8);
                 }
 
                 // This runs only after the rate check above has passed, because AUDIO() parses
