@@ -607,11 +607,7 @@ namespace SerialCom
                 // If the text is only the prefix, no rate and no bit depth was checked, so the old
                 // line is removed and none is added. Types 1 to 7 always append "MBR: ", so this
                 // case arises only for other types.
-                if (temp == CB_Audio_Type.Text + " " + CB_Audio_CH.Text + "CH ")
-                {
-
-                }
-                else
+                if (temp != CB_Audio_Type.Text + " " + CB_Audio_CH.Text + "CH ")
                 {
                     content.Add(temp);
                 }
@@ -644,11 +640,7 @@ namespace SerialCom
 
                 // SpeakerAllocation() sets and clears every bit, so with nothing checked m_sadb is
                 // 0 and the list loses its speaker line.
-                if (temp == "Speaker Allocation: ")
-                {
-
-                }
-                else
+                if (temp != "Speaker Allocation: ")
                 {
                     content.Add(temp);
                 }
