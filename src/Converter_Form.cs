@@ -688,11 +688,11 @@ namespace SerialCom
                 // 20, 14 audio types by 8 channel indexes, and 10 3D resolutions.
                 content = new List<string>();
 
-                m_vesa = new byte[12];
-                m_hdtv = new byte[21];
+                m_vesa = new byte[VESA_Res.Length];
+                m_hdtv = new byte[HDTV_VIC.Length];
                 m_audio = new byte[14];
                 m_audioCHL = new byte[14, 8];
-                m_hdmi3d = new byte[10];
+                m_hdmi3d = new byte[VIC_3D.Length];
                 m_LPCM_Bit = new byte[8];
                 m_audio_MaxBitRate = new byte[14, 8];
 
